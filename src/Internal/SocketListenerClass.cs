@@ -1,0 +1,19 @@
+namespace Gio.Internal {
+	using GLib;
+
+	using static GLib.AbiStructExtension;
+
+	#region Dependencies
+
+	using GObject = GObject;
+
+	#endregion
+
+	/// <summary>
+	/// Empty type. Fields are read through SocketListenerClassHandle and SocketListenerClassData.
+	/// </summary>
+	public class SocketListenerClass
+	{
+	}
+
+}

@@ -1,0 +1,21 @@
+namespace Gio.Internal {
+	using System;
+	using System.Runtime.InteropServices;
+	using GLib;
+
+	using static GLib.AbiStructExtension;
+
+	/// <summary>
+	/// Base for contiguous arrays of service class structs; a zero pointer marks the handle
+	/// invalid.
+	/// </summary>
+	public abstract class SocketServiceClassArrayHandle : SafeHandle
+	{
+		public override sealed bool IsInvalid => handle == IntPtr.Zero;
+
+		protected SocketServiceClassArrayHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle)
+		{
+		}
+	}
+
+}
