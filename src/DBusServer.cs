@@ -6,7 +6,6 @@ using GLib;
 using GObject;
 using System.Runtime.Versioning;
 namespace Gio {
-	using Internal = Gio.Internal;
 	/// <summary>
 	/// Wraps a native D-Bus server object; the handle type named by the attribute decides how the
 	/// native reference is held and released.

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 namespace Gio {
 	using GObject = global::GObject;
-	using Internal = Gio.Internal;
 	/// <summary>
 	/// Boxed record wrapper; equality and hashing go by the handle, not the signal name or
 	/// contents.

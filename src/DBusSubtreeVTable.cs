@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Versioning;
 namespace Gio {
 	using GObject = global::GObject;
-	using Internal = Gio.Internal;
 	/// <summary>
 	/// Plain wrapper over a native struct handle; two instances are equal only if their handles are
 	/// equal.

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Versioning;
 namespace Gio {
 	using GObject = global::GObject;
-	using Internal = Gio.Internal;
 	/// <summary>
 	/// Interface for objects whose debug flag can be read and set; implementations call the native
 	/// getter and setter.

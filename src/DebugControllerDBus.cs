@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Versioning;
 namespace Gio {
-	using Internal = Gio.Internal;
 	/// <summary>
 	/// Exposes a debug flag that can be switched over a D-Bus connection.
 	/// </summary>

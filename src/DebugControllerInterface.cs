@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Versioning;
 namespace Gio {
 	using GObject = global::GObject;
-	using Internal = Gio.Internal;
 	/// <summary>
 	/// Wraps the native interface structure; equality goes by the handle.
 	/// </summary>

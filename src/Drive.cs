@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Versioning;
 namespace Gio {
 	using GObject = global::GObject;
-	using Internal = Gio.Internal;
 	/// <summary>
 	/// Interface for drives; asynchronous operations are completed through the matching Finish
 	/// methods.

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Versioning;
 namespace Gio {
 	using GObject = global::GObject;
-	using Internal = Gio.Internal;
 	/// <summary>
 	/// Wraps any native object that implements the drive interface when no more specific managed
 	/// class exists.

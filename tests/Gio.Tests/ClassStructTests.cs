@@ -1,0 +1,32 @@
+using System.Runtime.InteropServices;
+
+namespace Gio.Tests;
+
+/// <summary>
+/// The class and interface structs: each managed layout has the native size, and each record
+/// owns a fresh struct that equals itself only.
+/// </summary>
+public class ClassStructTests
+{
+    [Fact]
+    public void LayoutsHaveTheNativeSize()
+    {
+        Assert.Equal(Native.ClassSize(ListStore.GetGType()), Marshal.SizeOf<Internal.ListStoreClassData>());
+    }
+
+    [Fact]
+    public void RecordsOwnADistinctStruct()
+    {
+        var records = new (object, object)[]
+        {
+            (new ListStoreClass(), new ListStoreClass()),
+            (new ListModelInterface(), new ListModelInterface()),
+        };
+
+        foreach (var (record, other) in records)
+        {
+            Assert.True(record.Equals(record));
+            Assert.False(record.Equals(other));
+        }
+    }
+}
