@@ -12,6 +12,7 @@ public class ClassStructTests
     public void LayoutsHaveTheNativeSize()
     {
         Assert.Equal(Native.ClassSize(ListStore.GetGType()), Marshal.SizeOf<Internal.ListStoreClassData>());
+        Assert.Equal(Native.ClassSize(MemoryInputStream.GetGType()), Marshal.SizeOf<Internal.MemoryInputStreamClassData>());
     }
 
     [Fact]
@@ -21,6 +22,7 @@ public class ClassStructTests
         {
             (new ListStoreClass(), new ListStoreClass()),
             (new ListModelInterface(), new ListModelInterface()),
+            (new MemoryInputStreamClass(), new MemoryInputStreamClass()),
         };
 
         foreach (var (record, other) in records)
