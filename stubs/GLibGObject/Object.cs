@@ -52,8 +52,10 @@ namespace GObject
 		~Object()
 		{
 			// A handle that owns a reference drops it in its own finalizer; what is left here is
-			// the cache entry and a toggle reference.
-			Internal.InstanceCache.Remove(this);
+			// the cache entry and a toggle reference. There is no handle when making the native
+			// instance failed in the constructor.
+			if (Handle is not null)
+				Internal.InstanceCache.Remove(this);
 		}
 	}
 }
