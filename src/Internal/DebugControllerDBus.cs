@@ -191,6 +191,11 @@ namespace Gio.Internal
 	public class DebugControllerDBusHandle : GObject.Internal.ObjectHandle
 	{
 		public DebugControllerDBusHandle(IntPtr handle, bool ownsHandle) : base(handle, ownsHandle) {}
+
+		public static DebugControllerDBusHandle For<T>(GObject.ConstructArgument[] constructArguments) where T : GObject.GTypeProvider
+		{
+			return new DebugControllerDBusHandle(GObject.Internal.Object.NewWithProperties(T.GetGType(), constructArguments), true);
+		}
 	}
 
 	#endregion

@@ -12,6 +12,7 @@ public class ClassStructTests
     public void LayoutsHaveTheNativeSize()
     {
         Assert.Equal(Native.ClassSize(ListStore.GetGType()), Marshal.SizeOf<Internal.ListStoreClassData>());
+        Assert.Equal(Native.ClassSize(DebugControllerDBus.GetGType()), Marshal.SizeOf<Internal.DebugControllerDBusClassData>());
     }
 
     [Fact]
@@ -21,6 +22,9 @@ public class ClassStructTests
         {
             (new ListStoreClass(), new ListStoreClass()),
             (new ListModelInterface(), new ListModelInterface()),
+            (new DebugControllerDBusClass(), new DebugControllerDBusClass()),
+            (new DebugControllerInterface(), new DebugControllerInterface()),
+            (new DBusSubtreeVTable(), new DBusSubtreeVTable()),
         };
 
         foreach (var (record, other) in records)
