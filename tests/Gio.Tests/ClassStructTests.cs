@@ -25,6 +25,7 @@ public class ClassStructTests
             (new DebugControllerDBusClass(), new DebugControllerDBusClass()),
             (new DebugControllerInterface(), new DebugControllerInterface()),
             (new DBusSubtreeVTable(), new DBusSubtreeVTable()),
+            (new DriveIface(), new DriveIface()),
         };
 
         foreach (var (record, other) in records)
