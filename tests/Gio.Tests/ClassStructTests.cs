@@ -13,6 +13,7 @@ public class ClassStructTests
     {
         Assert.Equal(Native.ClassSize(ListStore.GetGType()), Marshal.SizeOf<Internal.ListStoreClassData>());
         Assert.Equal(Native.ClassSize(MemoryInputStream.GetGType()), Marshal.SizeOf<Internal.MemoryInputStreamClassData>());
+        Assert.Equal(Native.ClassSize(DebugControllerDBus.GetGType()), Marshal.SizeOf<Internal.DebugControllerDBusClassData>());
     }
 
     [Fact]
@@ -23,6 +24,10 @@ public class ClassStructTests
             (new ListStoreClass(), new ListStoreClass()),
             (new ListModelInterface(), new ListModelInterface()),
             (new MemoryInputStreamClass(), new MemoryInputStreamClass()),
+            (new DebugControllerDBusClass(), new DebugControllerDBusClass()),
+            (new DebugControllerInterface(), new DebugControllerInterface()),
+            (new DBusSubtreeVTable(), new DBusSubtreeVTable()),
+            (new DriveIface(), new DriveIface()),
         };
 
         foreach (var (record, other) in records)
