@@ -97,7 +97,7 @@ namespace GObject.Internal
 		internal static extern nuint GetGType();
 
 		[DllImport(GLib.Internal.Library.GObject, EntryPoint = "g_object_ref")]
-		internal static extern IntPtr Ref(IntPtr obj);
+		public static extern IntPtr Ref(IntPtr obj);
 
 		[DllImport(GLib.Internal.Library.GObject, EntryPoint = "g_object_get_property")]
 		internal static extern void GetProperty(IntPtr obj, string propertyName, IntPtr value);

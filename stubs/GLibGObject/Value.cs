@@ -12,6 +12,7 @@ namespace GObject.Internal
 		/// </summary>
 		public const int Size = 24;
 
+		private const nuint Interface = 2 << 2;
 		private const nuint Boolean = 5 << 2;
 		private const nuint Int = 6 << 2;
 		private const nuint UInt = 7 << 2;
@@ -82,6 +83,7 @@ namespace GObject.Internal
 					return Marshal.PtrToStringUTF8(GetString(value));
 				case Boxed when type == StrvGetType():
 					return new GLib.Internal.Utf8StringArrayNullTerminatedUnownedHandle(GetBoxed(value)).ConvertToStringArray();
+				case Interface:
 				case ObjectType:
 					var obj = GetObject(value);
 					return obj == IntPtr.Zero ? null : InstanceWrapper.Wrap(obj, false, managedType.IsAssignableTo(typeof(GObject.Object)) || managedType.IsInterface ? managedType : typeof(GObject.Object));

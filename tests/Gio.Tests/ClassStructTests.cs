@@ -12,6 +12,7 @@ public class ClassStructTests
     public void LayoutsHaveTheNativeSize()
     {
         Assert.Equal(Native.ClassSize(ListStore.GetGType()), Marshal.SizeOf<Internal.ListStoreClassData>());
+        Assert.Equal(Native.ClassSize(Vfs.GetGType()), Marshal.SizeOf<Internal.VfsClassData>());
     }
 
     [Fact]
@@ -21,6 +22,8 @@ public class ClassStructTests
         {
             (new ListStoreClass(), new ListStoreClass()),
             (new ListModelInterface(), new ListModelInterface()),
+            (new VfsClass(), new VfsClass()),
+            (new LoadableIconIface(), new LoadableIconIface()),
         };
 
         foreach (var (record, other) in records)
