@@ -5,7 +5,7 @@ namespace Gio {
 	/// A ProxyResolver
 	/// </summary>
 	[GObject.HandleAttribute<Gio.Internal.SimpleProxyResolverHandle>]
-	public class SimpleProxyResolver : GObject.Object, Gio.ProxyResolver {
+	public class SimpleProxyResolver : GObject.Object, Gio.ProxyResolver, GObject.GTypeProvider, GObject.InstanceFactory {
 		public static readonly GObject.Property<string, Gio.SimpleProxyResolver> DefaultProxyPropertyDefinition = new GObject.Property<string, Gio.SimpleProxyResolver>("default-proxy", "DefaultProxy");
 		public static readonly GObject.Property<string[], Gio.SimpleProxyResolver> IgnoreHostsPropertyDefinition = new GObject.Property<string[], Gio.SimpleProxyResolver>("ignore-hosts", "IgnoreHosts");
 

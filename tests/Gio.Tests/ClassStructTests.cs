@@ -13,6 +13,7 @@ public class ClassStructTests
     {
         Assert.Equal(Native.ClassSize(ListStore.GetGType()), Marshal.SizeOf<Internal.ListStoreClassData>());
         Assert.Equal(Native.ClassSize(Vfs.GetGType()), Marshal.SizeOf<Internal.VfsClassData>());
+        Assert.Equal(Native.ClassSize(SimpleProxyResolver.GetGType()), Marshal.SizeOf<Internal.SimpleProxyResolverClassData>());
     }
 
     [Fact]
@@ -24,6 +25,7 @@ public class ClassStructTests
             (new ListModelInterface(), new ListModelInterface()),
             (new VfsClass(), new VfsClass()),
             (new LoadableIconIface(), new LoadableIconIface()),
+            (new SimpleProxyResolverClass(), new SimpleProxyResolverClass()),
         };
 
         foreach (var (record, other) in records)

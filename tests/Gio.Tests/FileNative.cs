@@ -4,7 +4,8 @@ using System.Text;
 namespace Gio.Tests;
 
 /// <summary>
-/// Reading a stream and starting the async loads, which the library offers no public call for.
+/// Reading a stream, starting the async icon load and proxy lookup, and the default proxy
+/// resolver, which the library offers no public call for.
 /// </summary>
 internal static partial class Native
 {
@@ -26,6 +27,9 @@ internal static partial class Native
 
     [DllImport("libgio-2.0.so.0", EntryPoint = "g_proxy_resolver_lookup_async")]
     public static extern void ProxyResolverLookupAsync(IntPtr resolver, string uri, IntPtr cancellable, Internal.AsyncReadyCallback callback, IntPtr userData);
+
+    [DllImport("libgio-2.0.so.0", EntryPoint = "g_proxy_resolver_get_default")]
+    public static extern IntPtr ProxyResolverGetDefault();
 
     public static AsyncResult WrapResult(IntPtr result) => GObject.Internal.InstanceWrapper.WrapHandle<AsyncResultHelper>(result, false);
 }
