@@ -14,6 +14,8 @@ public class ClassStructTests
         Assert.Equal(Native.ClassSize(ListStore.GetGType()), Marshal.SizeOf<Internal.ListStoreClassData>());
         Assert.Equal(Native.ClassSize(MemoryInputStream.GetGType()), Marshal.SizeOf<Internal.MemoryInputStreamClassData>());
         Assert.Equal(Native.ClassSize(DebugControllerDBus.GetGType()), Marshal.SizeOf<Internal.DebugControllerDBusClassData>());
+        Assert.Equal(Native.ClassSize(Vfs.GetGType()), Marshal.SizeOf<Internal.VfsClassData>());
+        Assert.Equal(Native.ClassSize(SimpleProxyResolver.GetGType()), Marshal.SizeOf<Internal.SimpleProxyResolverClassData>());
     }
 
     [Fact]
@@ -28,6 +30,9 @@ public class ClassStructTests
             (new DebugControllerInterface(), new DebugControllerInterface()),
             (new DBusSubtreeVTable(), new DBusSubtreeVTable()),
             (new DriveIface(), new DriveIface()),
+            (new VfsClass(), new VfsClass()),
+            (new LoadableIconIface(), new LoadableIconIface()),
+            (new SimpleProxyResolverClass(), new SimpleProxyResolverClass()),
         };
 
         foreach (var (record, other) in records)
