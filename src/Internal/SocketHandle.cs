@@ -16,6 +16,10 @@ namespace Gio.Internal {
 		{
 		}
 
+		public SocketHandle (IntPtr handle) : base(handle)
+		{
+		}
+
 	}
 
 }

@@ -13,6 +13,8 @@ public class ClassStructTests
     {
         Assert.Equal(Native.ClassSize(ListStore.GetGType()), Marshal.SizeOf<Internal.ListStoreClassData>());
         Assert.Equal(Native.ClassSize(MemoryInputStream.GetGType()), Marshal.SizeOf<Internal.MemoryInputStreamClassData>());
+        Assert.Equal(Native.ClassSize(UnixSocketAddress.GetGType()), Marshal.SizeOf<Internal.UnixSocketAddressClassData>());
+        Assert.Equal(Native.ClassSize(IOStream.GetGType()), Marshal.SizeOf<Internal.IOStreamClassData>());
     }
 
     [Fact]
@@ -23,6 +25,8 @@ public class ClassStructTests
             (new ListStoreClass(), new ListStoreClass()),
             (new ListModelInterface(), new ListModelInterface()),
             (new MemoryInputStreamClass(), new MemoryInputStreamClass()),
+            (new UnixSocketAddressClass(), new UnixSocketAddressClass()),
+            (new IOStreamClass(), new IOStreamClass()),
         };
 
         foreach (var (record, other) in records)
