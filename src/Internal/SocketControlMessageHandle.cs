@@ -16,6 +16,10 @@ namespace Gio.Internal {
 		{
 		}
 
+		public SocketControlMessageHandle (IntPtr handle) : base(handle)
+		{
+		}
+
 	}
 
 }

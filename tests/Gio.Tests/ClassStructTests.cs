@@ -15,6 +15,9 @@ public class ClassStructTests
         Assert.Equal(Native.ClassSize(MemoryInputStream.GetGType()), Marshal.SizeOf<Internal.MemoryInputStreamClassData>());
         Assert.Equal(Native.ClassSize(UnixSocketAddress.GetGType()), Marshal.SizeOf<Internal.UnixSocketAddressClassData>());
         Assert.Equal(Native.ClassSize(IOStream.GetGType()), Marshal.SizeOf<Internal.IOStreamClassData>());
+        Assert.Equal(Native.ClassSize(SocketControlMessage.GetGType()), Marshal.SizeOf<Internal.SocketControlMessageClassData>());
+        Assert.Equal(Native.ClassSize(UnixCredentialsMessage.GetGType()), Marshal.SizeOf<Internal.UnixCredentialsMessageClassData>());
+        Assert.Equal(Native.ClassSize(UnixFDList.GetGType()), Marshal.SizeOf<Internal.UnixFDListClassData>());
     }
 
     [Fact]
@@ -27,6 +30,10 @@ public class ClassStructTests
             (new MemoryInputStreamClass(), new MemoryInputStreamClass()),
             (new UnixSocketAddressClass(), new UnixSocketAddressClass()),
             (new IOStreamClass(), new IOStreamClass()),
+            (new UnixCredentialsMessageClass(), new UnixCredentialsMessageClass()),
+            (new UnixFDListClass(), new UnixFDListClass()),
+            (new IPTosMessageClass(), new IPTosMessageClass()),
+            (new IPv6TclassMessageClass(), new IPv6TclassMessageClass()),
         };
 
         foreach (var (record, other) in records)
