@@ -41,7 +41,7 @@ namespace Gio.Internal {
 
 		private GCHandle buffer;
 		// The array that was last passed to native code, and this message's element in it: the
-		// call writes BytesReceived there.
+		// call writes BytesReceived there. Holding the array keeps that element's memory alive.
 		private InputMessageArrayOwnedHandle? array;
 		private IntPtr element;
 
@@ -68,7 +68,7 @@ namespace Gio.Internal {
 		}
 
 		/// <summary>
-		/// Called before the message is passed to native code again: the address of an earlier
+		/// Called as the message is copied into an array for a call: an address left by an earlier
 		/// receive is dropped, as the call writes the slot without freeing it.
 		/// </summary>
 		internal void ReceivedIn(InputMessageArrayOwnedHandle array, IntPtr element)

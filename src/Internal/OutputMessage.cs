@@ -39,7 +39,7 @@ namespace Gio.Internal {
 		private GCHandle buffer;
 		private readonly Gio.SocketAddress? address;
 		// The array that was last passed to native code, and this message's element in it: the
-		// call writes BytesSent there.
+		// call writes BytesSent there. Holding the array keeps that element's memory alive.
 		private OutputMessageArrayOwnedHandle? array;
 		private IntPtr element;
 
