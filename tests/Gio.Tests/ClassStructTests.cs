@@ -16,6 +16,11 @@ public class ClassStructTests
         Assert.Equal(Native.ClassSize(DebugControllerDBus.GetGType()), Marshal.SizeOf<Internal.DebugControllerDBusClassData>());
         Assert.Equal(Native.ClassSize(Vfs.GetGType()), Marshal.SizeOf<Internal.VfsClassData>());
         Assert.Equal(Native.ClassSize(SimpleProxyResolver.GetGType()), Marshal.SizeOf<Internal.SimpleProxyResolverClassData>());
+        Assert.Equal(Native.ClassSize(UnixSocketAddress.GetGType()), Marshal.SizeOf<Internal.UnixSocketAddressClassData>());
+        Assert.Equal(Native.ClassSize(IOStream.GetGType()), Marshal.SizeOf<Internal.IOStreamClassData>());
+        Assert.Equal(Native.ClassSize(SocketControlMessage.GetGType()), Marshal.SizeOf<Internal.SocketControlMessageClassData>());
+        Assert.Equal(Native.ClassSize(UnixCredentialsMessage.GetGType()), Marshal.SizeOf<Internal.UnixCredentialsMessageClassData>());
+        Assert.Equal(Native.ClassSize(UnixFDList.GetGType()), Marshal.SizeOf<Internal.UnixFDListClassData>());
     }
 
     [Fact]
@@ -33,6 +38,12 @@ public class ClassStructTests
             (new VfsClass(), new VfsClass()),
             (new LoadableIconIface(), new LoadableIconIface()),
             (new SimpleProxyResolverClass(), new SimpleProxyResolverClass()),
+            (new UnixSocketAddressClass(), new UnixSocketAddressClass()),
+            (new IOStreamClass(), new IOStreamClass()),
+            (new UnixCredentialsMessageClass(), new UnixCredentialsMessageClass()),
+            (new UnixFDListClass(), new UnixFDListClass()),
+            (new IPTosMessageClass(), new IPTosMessageClass()),
+            (new IPv6TclassMessageClass(), new IPv6TclassMessageClass()),
         };
 
         foreach (var (record, other) in records)
