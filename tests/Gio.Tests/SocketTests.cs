@@ -163,7 +163,7 @@ public class UnixSocketAddressTests
         Assert.Equal((nuint) name.Length, @abstract.GetPathLen());
         var socket = Socket.New(SocketFamily.Unix, SocketType.Stream, SocketProtocol.Default);
         Assert.True(socket.Bind(@abstract, false));
-        Assert.False(File.Exists(Path.Combine(folder, "abstract")));
+        Assert.False(System.IO.File.Exists(Path.Combine(folder, "abstract")));
         Directory.Delete(folder, true);
     }
 }
