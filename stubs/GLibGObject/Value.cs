@@ -126,6 +126,7 @@ namespace GObject.Internal
 						using (var strv = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create((string[]) v))
 							SetBoxed(value, strv.DangerousGetHandle());
 					break;
+				case Interface:
 				case ObjectType:
 					SetObject(value, v is null ? IntPtr.Zero : ((GObject.Object) v).Handle.DangerousGetHandle());
 					break;

@@ -4,7 +4,7 @@ namespace Gio.Tests;
 
 /// <summary>
 /// The class and interface structs: each managed layout has the native size, and each record
-/// owns a fresh struct that equals itself only.
+/// owns a zeroed struct of its layout's size.
 /// </summary>
 public class ClassStructTests
 {
@@ -24,32 +24,35 @@ public class ClassStructTests
     }
 
     [Fact]
-    public void RecordsOwnADistinctStruct()
+    public void RecordsOwnAZeroedStructOfTheNativeSize()
     {
-        var records = new (object, object)[]
+        var records = new (SafeHandle, int)[]
         {
-            (new ListStoreClass(), new ListStoreClass()),
-            (new ListModelInterface(), new ListModelInterface()),
-            (new MemoryInputStreamClass(), new MemoryInputStreamClass()),
-            (new DebugControllerDBusClass(), new DebugControllerDBusClass()),
-            (new DebugControllerInterface(), new DebugControllerInterface()),
-            (new DBusSubtreeVTable(), new DBusSubtreeVTable()),
-            (new DriveIface(), new DriveIface()),
-            (new VfsClass(), new VfsClass()),
-            (new LoadableIconIface(), new LoadableIconIface()),
-            (new SimpleProxyResolverClass(), new SimpleProxyResolverClass()),
-            (new UnixSocketAddressClass(), new UnixSocketAddressClass()),
-            (new IOStreamClass(), new IOStreamClass()),
-            (new UnixCredentialsMessageClass(), new UnixCredentialsMessageClass()),
-            (new UnixFDListClass(), new UnixFDListClass()),
-            (new IPTosMessageClass(), new IPTosMessageClass()),
-            (new IPv6TclassMessageClass(), new IPv6TclassMessageClass()),
+            (new ListStoreClass().Handle, Marshal.SizeOf<Internal.ListStoreClassData>()),
+            (new ListModelInterface().Handle, Marshal.SizeOf<Internal.ListModelInterfaceData>()),
+            (new MemoryInputStreamClass().Handle, Marshal.SizeOf<Internal.MemoryInputStreamClassData>()),
+            (new DebugControllerDBusClass().Handle, Marshal.SizeOf<Internal.DebugControllerDBusClassData>()),
+            (new DebugControllerInterface().Handle, Marshal.SizeOf<Internal.DebugControllerInterfaceData>()),
+            (new DBusSubtreeVTable().Handle, Marshal.SizeOf<Internal.DBusSubtreeVTableData>()),
+            (new DriveIface().Handle, Marshal.SizeOf<Internal.DriveIfaceData>()),
+            (new VfsClass().Handle, Marshal.SizeOf<Internal.VfsClassData>()),
+            (new LoadableIconIface().Handle, Marshal.SizeOf<Internal.LoadableIconIfaceData>()),
+            (new SimpleProxyResolverClass().Handle, Marshal.SizeOf<Internal.SimpleProxyResolverClassData>()),
+            (new UnixSocketAddressClass().Handle, Marshal.SizeOf<Internal.UnixSocketAddressClassData>()),
+            (new IOStreamClass().Handle, Marshal.SizeOf<Internal.IOStreamClassData>()),
+            (new UnixCredentialsMessageClass().Handle, Marshal.SizeOf<Internal.UnixCredentialsMessageClassData>()),
+            (new UnixFDListClass().Handle, Marshal.SizeOf<Internal.UnixFDListClassData>()),
+            (new IPTosMessageClass().Handle, Marshal.SizeOf<Internal.IPTosMessageClassData>()),
+            (new IPv6TclassMessageClass().Handle, Marshal.SizeOf<Internal.IPv6TclassMessageClassData>()),
         };
 
-        foreach (var (record, other) in records)
+        foreach (var (handle, size) in records)
         {
-            Assert.True(record.Equals(record));
-            Assert.False(record.Equals(other));
+            Assert.False(handle.IsInvalid);
+            var ptr = handle.DangerousGetHandle();
+            Assert.NotEqual(IntPtr.Zero, ptr);
+            for (var offset = 0; offset < size; offset++)
+                Assert.Equal(0, Marshal.ReadByte(ptr, offset));
         }
     }
 }

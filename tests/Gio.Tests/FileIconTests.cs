@@ -11,7 +11,7 @@ public class FileIconTests
         var vfs = Vfs.GetDefault();
         var file = vfs.GetFileForPath(path);
         var icon = FileIcon.New(file);
-        var same = FileIcon.New(vfs.GetFileForPath(path));
+        var same = new FileIcon(new GObject.ConstructArgument("file", vfs.GetFileForPath(path)));
 
         Assert.Same(file, icon.GetFile());
         Assert.Same(file, icon.File);

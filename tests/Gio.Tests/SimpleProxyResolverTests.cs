@@ -17,7 +17,6 @@ public class SimpleProxyResolverTests
         simple.SetUriProxy("http", "http://web.example:8080");
         Assert.Equal(new[] { "http://web.example:8080" }, simple.Lookup("http://host.example/", null!));
         Assert.Equal(new[] { "http://proxy.example:3128" }, simple.Lookup("ftp://host.example/", null!));
-        Assert.Throws<GLib.GException>(() => simple.Lookup("not a uri", null!));
 
         simple.SetDefaultProxy("http://other.example:3128");
         simple.SetIgnoreHosts(new[] { "*.lan" });

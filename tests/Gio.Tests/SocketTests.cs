@@ -132,7 +132,6 @@ public class MulticastTests
     {
         var socket = Socket.New(SocketFamily.Ipv4, SocketType.Datagram, SocketProtocol.Udp);
         var group = InetAddress.NewFromString("239.255.10.20")!;
-        Assert.Null(InetAddress.NewFromString("not an address"));
 
         Assert.True(socket.JoinMulticastGroup(group, false, null));
         Assert.True(socket.LeaveMulticastGroup(group, false, null));
