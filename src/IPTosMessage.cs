@@ -104,12 +104,14 @@ public class IPTosMessage : SocketControlMessage,
     public new static GObject.Type GetGType() => (GObject.Type) Gio.Internal.IPTosMessage.GetGType();
     
     /// <summary>
-    /// No unref happens here, unlike CreateInstance; the ownsHandle argument is not consulted.
+    /// As in CreateInstance, a reference handed over with ownsHandle is dropped after the toggle reference.
     /// </summary>
     static object GObject.InstanceFactory.Create(System.IntPtr ptr, bool ownsHandle)
     {
         var retval = new IPTosMessage(new Gio.Internal.IPTosMessageHandle(ptr));
         GObject.Internal.InstanceCache.AddToggleRef(retval);
+        if (ownsHandle)
+            GObject.Internal.Object.Unref(ptr);
         return retval;
     }
     

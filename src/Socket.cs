@@ -115,10 +115,12 @@ public class Socket : GObject.Object, Gio.DatagramBased, Gio.Initable, GObject.G
 	
 	static object GObject.InstanceFactory.Create (IntPtr ptr, bool s)
 	{
-		// Wraps a pointer handed in by the instance factory and adds the toggle reference. Unlike
-		// CreateInstance, it releases no reference here, so the count passed in is left as it was.
+		// Wraps a pointer handed in by the instance factory and adds the toggle reference. As in
+		// CreateInstance, a reference handed over (s) is then released.
 		var result = new Socket (new Gio.Internal.SocketHandle (ptr));
 		GObject.Internal.InstanceCache.AddToggleRef (result);
+		if (s)
+			GObject.Internal.Object.Unref (ptr);
 		return result;
 	}
 	

@@ -90,13 +90,15 @@ namespace Gio
         public new static GObject.Type GetGType() => Gio.Internal.UnixCredentialsMessage.GetGType();
 
         /// <summary>
-        /// Unlike CreateInstance, no Unref follows here, so whatever reference the pointer already
-        /// carries is left as it is.
+        /// As in CreateInstance, a reference handed over with ownsHandle is dropped once the toggle
+        /// reference holds the object.
         /// </summary>
         static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
         {
             var obj = new Gio.UnixCredentialsMessage(new Gio.Internal.UnixCredentialsMessageHandle(ptr));
             GObject.Internal.InstanceCache.AddToggleRef(obj);
+            if (ownsHandle)
+                GObject.Internal.Object.Unref(ptr);
             return obj;
         }
 

@@ -104,13 +104,15 @@ namespace Gio
         public new static GObject.Type GetGType() => Gio.Internal.UnixFDList.GetGType();
 
         /// <summary>
-        /// Unlike CreateInstance, there is no Unref here, so the pointer's existing reference is
-        /// kept.
+        /// As in CreateInstance, a reference handed over with ownsHandle is dropped once the toggle
+        /// reference holds the object.
         /// </summary>
         static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
         {
             var obj = new Gio.UnixFDList(new Gio.Internal.UnixFDListHandle(ptr));
             GObject.Internal.InstanceCache.AddToggleRef(obj);
+            if (ownsHandle)
+                GObject.Internal.Object.Unref(ptr);
             return obj;
         }
 

@@ -108,12 +108,15 @@ namespace Gio
         public new static GObject.Type GetGType() => Gio.Internal.UnixSocketAddress.GetGType();
 
         /// <summary>
-        /// No Unref follows here, so the pointer's existing reference is left in place.
+        /// A reference handed over with ownsHandle is dropped once the toggle reference holds the
+        /// object.
         /// </summary>
         static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
         {
             var obj = new Gio.UnixSocketAddress(new Gio.Internal.UnixSocketAddressHandle(ptr));
             GObject.Internal.InstanceCache.AddToggleRef(obj);
+            if (ownsHandle)
+                GObject.Internal.Object.Unref(ptr);
             return obj;
         }
 

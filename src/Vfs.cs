@@ -70,12 +70,15 @@ namespace Gio
         public new static GObject.Type GetGType() => Gio.Internal.Vfs.GetGType();
 
         /// <summary>
-        /// There is no Unref here, so the incoming pointer's reference is left untouched.
+        /// A reference handed over with ownsHandle is dropped once the toggle reference holds the
+        /// object.
         /// </summary>
         static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
         {
             var obj = new Gio.Vfs(new Gio.Internal.VfsHandle(ptr));
             GObject.Internal.InstanceCache.AddToggleRef(obj);
+            if (ownsHandle)
+                GObject.Internal.Object.Unref(ptr);
             return obj;
         }
 

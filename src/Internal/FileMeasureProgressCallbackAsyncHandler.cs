@@ -18,17 +18,18 @@ namespace Gio.Internal {
 			managedCallback = managed;
 
 			// Pins the handler so its delegate survives until native code calls it. The pin is
-			// freed only after a call that returns normally.
+			// freed after that call, also when it throws.
 			gch = GCHandle.Alloc(this);
 
 			NativeCallback = (reporting, currentSize, numDirs, numFiles, data) => {
 				try {
 					managedCallback (reporting, currentSize, numDirs, numFiles, data);
-					gch.Free();
 				} catch (Exception e) {
 					// The exception is reported first, then rethrown to the native caller.
 					GLib.UnhandledException.Raise (e);
 					throw;
+				} finally {
+					gch.Free();
 				}
 			};
 		}

@@ -21,9 +21,9 @@ namespace GObject.Internal
 		}
 
 		/// <summary>
-		/// Returns the cached wrapper of handle if it is a managedType, else a new one. A reference
-		/// handed over with ownsHandle is dropped when the wrapper holds its own: a cached one,
-		/// or one that keeps the instance through a toggle reference.
+		/// Returns the cached wrapper of handle if it is a managedType, else a new one, whose
+		/// factory takes a reference handed over with ownsHandle. A cached one holds its own, so
+		/// that reference is dropped.
 		/// </summary>
 		internal static GObject.Object Wrap(IntPtr handle, bool ownsHandle, System.Type managedType)
 		{
@@ -34,10 +34,7 @@ namespace GObject.Internal
 				return cached;
 			}
 
-			var result = (GObject.Object) TypeDictionary.Create(handle, ownsHandle, managedType);
-			if (ownsHandle && result.HasToggleRef)
-				Object.Unref(handle);
-			return result;
+			return (GObject.Object) TypeDictionary.Create(handle, ownsHandle, managedType);
 		}
 	}
 

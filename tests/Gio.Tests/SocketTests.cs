@@ -45,7 +45,10 @@ public class SocketTests : IDisposable
 
         var remote = Assert.IsType<UnixSocketAddress>(client.GetRemoteAddress());
         Assert.Equal(path, remote.GetPath());
-        Assert.Equal(path, Assert.IsType<UnixSocketAddress>(listener.GetLocalAddress()).Path);
+        var local = Assert.IsType<UnixSocketAddress>(listener.GetLocalAddress());
+        Assert.Equal(path, local.Path);
+        // The address handed over by GIO is held by its toggle reference alone.
+        Assert.Equal(1, System.Runtime.InteropServices.Marshal.ReadInt32(local.Handle.DangerousGetHandle(), IntPtr.Size));
         Assert.Equal(SocketFamily.Unix, accepted.GetFamily());
         Assert.Equal(SocketType.Stream, accepted.Type);
         Assert.True(client.IsConnected());
