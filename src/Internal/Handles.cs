@@ -16,15 +16,15 @@ public class TcpWrapperConnectionClassManagedHandle : TcpWrapperConnectionClassH
     {
         // AllocHGlobal does not zero memory, so the block is always written below, either with the
         // given data or with a default value, before any native code can read it.
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TcpWrapperConnectionClassData>());
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TcpWrapperConnectionClassData>());
         // fDeleteOld is false because the block is freshly allocated and holds no earlier
         // structure whose owned fields could be freed; passing true here would free garbage
         // pointers.
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TcpWrapperConnectionClassData), s, false);
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TcpWrapperConnectionClassData), ptr, false);
         // The handle takes ownership only after the structure is written; if StructureToPtr
         // throws, the block is not yet wrapped and is not freed by this method.
-        return new(s);
+        return new(ptr);
     }
 
     /// <summary>
@@ -57,12 +57,12 @@ public class ThreadedSocketServiceClassManagedHandle : ThreadedSocketServiceClas
 {
     public static ThreadedSocketServiceClassHandle Create(ThreadedSocketServiceClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<ThreadedSocketServiceClassData>());
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<ThreadedSocketServiceClassData>());
         // A null argument still writes a default value, so callers that pass nothing always get a
         // fully initialised, zeroed-by-value structure rather than uninitialised memory.
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(ThreadedSocketServiceClassData), s, false);
-        return new(s);
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(ThreadedSocketServiceClassData), ptr, false);
+        return new(ptr);
     }
 
     ThreadedSocketServiceClassManagedHandle(nint handle) : base(true)
@@ -87,10 +87,10 @@ public class TlsBackendInterfaceManagedHandle : TlsBackendInterfaceHandle
     {
         // The size comes from the marshalled layout of the data type, not from the managed size of
         // the type, so it follows any layout attributes on the structure.
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TlsBackendInterfaceData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TlsBackendInterfaceData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TlsBackendInterfaceData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TlsBackendInterfaceData), ptr, false);
+        return new(ptr);
     }
 
     TlsBackendInterfaceManagedHandle(nint handle) : base(true)
@@ -113,10 +113,10 @@ public class TlsCertificateClassManagedHandle : TlsCertificateClassHandle
 {
     public static TlsCertificateClassHandle Create(TlsCertificateClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TlsCertificateClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TlsCertificateClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TlsCertificateClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TlsCertificateClassData), ptr, false);
+        return new(ptr);
     }
 
     TlsCertificateClassManagedHandle(nint handle) : base(true)
@@ -139,10 +139,10 @@ public class TlsClientConnectionInterfaceManagedHandle : TlsClientConnectionInte
 {
     public static TlsClientConnectionInterfaceHandle Create(TlsClientConnectionInterfaceData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TlsClientConnectionInterfaceData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TlsClientConnectionInterfaceData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TlsClientConnectionInterfaceData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TlsClientConnectionInterfaceData), ptr, false);
+        return new(ptr);
     }
 
     TlsClientConnectionInterfaceManagedHandle(nint handle) : base(true)
@@ -161,10 +161,10 @@ public class TlsConnectionClassManagedHandle : TlsConnectionClassHandle
 {
     public static TlsConnectionClassHandle Create(TlsConnectionClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TlsConnectionClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TlsConnectionClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TlsConnectionClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TlsConnectionClassData), ptr, false);
+        return new(ptr);
     }
 
     TlsConnectionClassManagedHandle(nint handle) : base(true)
@@ -187,10 +187,10 @@ public class TlsDatabaseClassManagedHandle : TlsDatabaseClassHandle
 {
     public static TlsDatabaseClassHandle Create(TlsDatabaseClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TlsDatabaseClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TlsDatabaseClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TlsDatabaseClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TlsDatabaseClassData), ptr, false);
+        return new(ptr);
     }
 
     TlsDatabaseClassManagedHandle(nint handle) : base(true)
@@ -213,10 +213,10 @@ public class TlsFileDatabaseInterfaceManagedHandle : TlsFileDatabaseInterfaceHan
 {
     public static TlsFileDatabaseInterfaceHandle Create(TlsFileDatabaseInterfaceData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TlsFileDatabaseInterfaceData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TlsFileDatabaseInterfaceData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TlsFileDatabaseInterfaceData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TlsFileDatabaseInterfaceData), ptr, false);
+        return new(ptr);
     }
 
     TlsFileDatabaseInterfaceManagedHandle(nint handle) : base(true)
@@ -235,10 +235,10 @@ public class TlsInteractionClassManagedHandle : TlsInteractionClassHandle
 {
     public static TlsInteractionClassHandle Create(TlsInteractionClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TlsInteractionClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TlsInteractionClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TlsInteractionClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TlsInteractionClassData), ptr, false);
+        return new(ptr);
     }
 
     TlsInteractionClassManagedHandle(nint handle) : base(true)
@@ -261,10 +261,10 @@ public class TlsPasswordClassManagedHandle : TlsPasswordClassHandle
 {
     public static TlsPasswordClassHandle Create(TlsPasswordClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TlsPasswordClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TlsPasswordClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TlsPasswordClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TlsPasswordClassData), ptr, false);
+        return new(ptr);
     }
 
     TlsPasswordClassManagedHandle(nint handle) : base(true)
@@ -283,10 +283,10 @@ public class TlsServerConnectionInterfaceManagedHandle : TlsServerConnectionInte
 {
     public static TlsServerConnectionInterfaceHandle Create(TlsServerConnectionInterfaceData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<TlsServerConnectionInterfaceData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(TlsServerConnectionInterfaceData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<TlsServerConnectionInterfaceData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(TlsServerConnectionInterfaceData), ptr, false);
+        return new(ptr);
     }
 
     TlsServerConnectionInterfaceManagedHandle(nint handle) : base(true)
@@ -308,10 +308,10 @@ public class UnixConnectionClassManagedHandle : UnixConnectionClassHandle
 {
     public static UnixConnectionClassHandle Create(UnixConnectionClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<UnixConnectionClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(UnixConnectionClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<UnixConnectionClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(UnixConnectionClassData), ptr, false);
+        return new(ptr);
     }
 
     UnixConnectionClassManagedHandle(nint handle) : base(true)
@@ -333,10 +333,10 @@ public class UnixCredentialsMessageClassManagedHandle : UnixCredentialsMessageCl
 {
     public static UnixCredentialsMessageClassHandle Create(UnixCredentialsMessageClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<UnixCredentialsMessageClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(UnixCredentialsMessageClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<UnixCredentialsMessageClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(UnixCredentialsMessageClassData), ptr, false);
+        return new(ptr);
     }
 
     UnixCredentialsMessageClassManagedHandle(nint handle) : base(true)
@@ -358,10 +358,10 @@ public class UnixFDListClassManagedHandle : UnixFDListClassHandle
 {
     public static UnixFDListClassHandle Create(UnixFDListClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<UnixFDListClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(UnixFDListClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<UnixFDListClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(UnixFDListClassData), ptr, false);
+        return new(ptr);
     }
 
     UnixFDListClassManagedHandle(nint handle) : base(true)
@@ -385,10 +385,10 @@ public class UnixFDMessageClassManagedHandle : UnixFDMessageClassHandle
 {
     public static UnixFDMessageClassHandle Create(UnixFDMessageClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<UnixFDMessageClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(UnixFDMessageClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<UnixFDMessageClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(UnixFDMessageClassData), ptr, false);
+        return new(ptr);
     }
 
     UnixFDMessageClassManagedHandle(nint handle) : base(true)
@@ -412,10 +412,10 @@ public class UnixInputStreamClassManagedHandle : UnixInputStreamClassHandle
 {
     public static UnixInputStreamClassHandle Create(UnixInputStreamClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<UnixInputStreamClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(UnixInputStreamClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<UnixInputStreamClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(UnixInputStreamClassData), ptr, false);
+        return new(ptr);
     }
 
     UnixInputStreamClassManagedHandle(nint handle) : base(true)
@@ -439,10 +439,10 @@ public class UnixOutputStreamClassManagedHandle : UnixOutputStreamClassHandle
 {
     public static UnixOutputStreamClassHandle Create(UnixOutputStreamClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<UnixOutputStreamClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(UnixOutputStreamClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<UnixOutputStreamClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(UnixOutputStreamClassData), ptr, false);
+        return new(ptr);
     }
 
     UnixOutputStreamClassManagedHandle(nint handle) : base(true)
@@ -465,10 +465,10 @@ public class UnixSocketAddressClassManagedHandle : UnixSocketAddressClassHandle
 {
     public static UnixSocketAddressClassHandle Create(UnixSocketAddressClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<UnixSocketAddressClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(UnixSocketAddressClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<UnixSocketAddressClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(UnixSocketAddressClassData), ptr, false);
+        return new(ptr);
     }
 
     UnixSocketAddressClassManagedHandle(nint handle) : base(true)
@@ -490,10 +490,10 @@ public class VfsClassManagedHandle : VfsClassHandle
 {
     public static VfsClassHandle Create(VfsClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<VfsClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(VfsClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<VfsClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(VfsClassData), ptr, false);
+        return new(ptr);
     }
 
     VfsClassManagedHandle(nint handle) : base(true)
@@ -515,10 +515,10 @@ public class VolumeIfaceManagedHandle : VolumeIfaceHandle
 {
     public static VolumeIfaceHandle Create(VolumeIfaceData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<VolumeIfaceData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(VolumeIfaceData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<VolumeIfaceData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(VolumeIfaceData), ptr, false);
+        return new(ptr);
     }
 
     VolumeIfaceManagedHandle(nint handle) : base(true)
@@ -540,10 +540,10 @@ public class VolumeMonitorClassManagedHandle : VolumeMonitorClassHandle
 {
     public static VolumeMonitorClassHandle Create(VolumeMonitorClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<VolumeMonitorClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(VolumeMonitorClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<VolumeMonitorClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(VolumeMonitorClassData), ptr, false);
+        return new(ptr);
     }
 
     VolumeMonitorClassManagedHandle(nint handle) : base(true)
@@ -565,10 +565,10 @@ public class ZlibCompressorClassManagedHandle : ZlibCompressorClassHandle
 {
     public static ZlibCompressorClassHandle Create(ZlibCompressorClassData? data = null)
     {
-        var s = Marshal.AllocHGlobal(Marshal.SizeOf<ZlibCompressorClassData>());
-        if (data != null) Marshal.StructureToPtr(data.Value, s, false);
-        else Marshal.StructureToPtr(default(ZlibCompressorClassData), s, false);
-        return new(s);
+        var ptr = Marshal.AllocHGlobal(Marshal.SizeOf<ZlibCompressorClassData>());
+        if (data != null) Marshal.StructureToPtr(data.Value, ptr, false);
+        else Marshal.StructureToPtr(default(ZlibCompressorClassData), ptr, false);
+        return new(ptr);
     }
 
     ZlibCompressorClassManagedHandle(nint handle) : base(true)

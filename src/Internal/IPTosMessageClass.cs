@@ -207,16 +207,16 @@ public class IPTosMessageClassArrayUnownedHandle : Gio.Internal.IPTosMessageClas
 		// A zero pointer yields null rather than an empty array.
 		if (IsInvalid) return null;
 		var array = new Gio.IPTosMessageClass[length];
-		var self = handle;
+		var currentPtr = handle;
 		// Each element is copied into its own owned block, so the resulting wrappers stay valid
 		// after the native array goes away.
 		for (var i = 0; i < length; i++)
 		{
-			var ownedHandle = new Gio.Internal.IPTosMessageClassUnownedHandle(self).Copy();
+			var ownedHandle = new Gio.Internal.IPTosMessageClassUnownedHandle(currentPtr).Copy();
 			array[i] = new Gio.IPTosMessageClass(ownedHandle);
 			// Steps by the marshalled struct size; for example with a 16-byte struct the third
 			// element starts 32 bytes past the start.
-			self += System.Runtime.InteropServices.Marshal.SizeOf<Gio.Internal.IPTosMessageClassData>();
+			currentPtr += System.Runtime.InteropServices.Marshal.SizeOf<Gio.Internal.IPTosMessageClassData>();
 		}
 		return array;
 	}

@@ -207,16 +207,16 @@ public class IPv6TclassMessageClassArrayUnownedHandle : Gio.Internal.IPv6TclassM
 		// A zero pointer yields null rather than an empty array.
 		if (IsInvalid) return null;
 		var array = new Gio.IPv6TclassMessageClass[length];
-		var self = handle;
+		var currentPtr = handle;
 		// Each element is copied into its own owned block, so the resulting wrappers stay valid
 		// after the native array goes away.
 		for (var i = 0; i < length; i++)
 		{
-			var ownedHandle = new Gio.Internal.IPv6TclassMessageClassUnownedHandle(self).Copy();
+			var ownedHandle = new Gio.Internal.IPv6TclassMessageClassUnownedHandle(currentPtr).Copy();
 			array[i] = new Gio.IPv6TclassMessageClass(ownedHandle);
 			// Steps by the marshalled struct size; for example with a 16-byte struct the third
 			// element starts 32 bytes past the start.
-			self += System.Runtime.InteropServices.Marshal.SizeOf<Gio.Internal.IPv6TclassMessageClassData>();
+			currentPtr += System.Runtime.InteropServices.Marshal.SizeOf<Gio.Internal.IPv6TclassMessageClassData>();
 		}
 		return array;
 	}

@@ -39,16 +39,16 @@ namespace Gio.Internal {
 		private static readonly int VectorOffset = Marshal.SizeOf<InputMessageData>();
 		private static readonly int AddressOffset = VectorOffset + Marshal.SizeOf<InputVectorData>();
 
-		private GCHandle buffer;
+		private GCHandle pinnedBuffer;
 		// The array that was last passed to native code, and this message's element in it: the
 		// call writes BytesReceived there. Holding the array keeps that element's memory alive.
 		private InputMessageArrayOwnedHandle? array;
 		private IntPtr element;
 
-		private InputMessageOwnedHandle(IntPtr ptr, GCHandle buffer) : base(IntPtr.Zero, true)
+		private InputMessageOwnedHandle(IntPtr ptr, GCHandle pinnedBuffer) : base(IntPtr.Zero, true)
 		{
 			SetHandle(ptr);
-			this.buffer = buffer;
+			this.pinnedBuffer = pinnedBuffer;
 			element = ptr;
 		}
 
@@ -104,7 +104,7 @@ namespace Gio.Internal {
 		protected override bool ReleaseHandle()
 		{
 			DropAddress();
-			buffer.Free();
+			pinnedBuffer.Free();
 			GLib.Functions.Free(handle);
 			return true;
 		}

@@ -36,17 +36,17 @@ namespace Gio.Internal {
 	{
 		private static readonly int VectorOffset = Marshal.SizeOf<OutputMessageData>();
 
-		private GCHandle buffer;
+		private GCHandle pinnedBuffer;
 		private readonly Gio.SocketAddress? address;
 		// The array that was last passed to native code, and this message's element in it: the
 		// call writes BytesSent there. Holding the array keeps that element's memory alive.
 		private OutputMessageArrayOwnedHandle? array;
 		private IntPtr element;
 
-		private OutputMessageOwnedHandle(IntPtr ptr, GCHandle buffer, Gio.SocketAddress? address) : base(IntPtr.Zero, true)
+		private OutputMessageOwnedHandle(IntPtr ptr, GCHandle pinnedBuffer, Gio.SocketAddress? address) : base(IntPtr.Zero, true)
 		{
 			SetHandle(ptr);
-			this.buffer = buffer;
+			this.pinnedBuffer = pinnedBuffer;
 			this.address = address;
 			element = ptr;
 		}
@@ -78,7 +78,7 @@ namespace Gio.Internal {
 
 		protected override bool ReleaseHandle()
 		{
-			buffer.Free();
+			pinnedBuffer.Free();
 			GLib.Functions.Free(handle);
 			return true;
 		}

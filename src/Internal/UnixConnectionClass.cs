@@ -189,8 +189,8 @@ namespace Gio.Internal {
 			var ptr = this.handle;
 			for(var i = 0; i < length; i++)
 			{
-				var h = new UnixConnectionClassUnownedHandle(ptr).Copy();
-				ret[i] = new Gio.UnixConnectionClass(h);
+				var ownedHandle = new UnixConnectionClassUnownedHandle(ptr).Copy();
+				ret[i] = new Gio.UnixConnectionClass(ownedHandle);
 				
 				ptr += Marshal.SizeOf<UnixConnectionClassData>();
 			}

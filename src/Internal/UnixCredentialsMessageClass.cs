@@ -210,8 +210,8 @@ namespace Gio.Internal {
 			var ptr = this.handle;
 			for(var i = 0; i < length; i++)
 			{
-				var h = new UnixCredentialsMessageClassUnownedHandle(ptr).Copy();
-				ret[i] = new Gio.UnixCredentialsMessageClass(h);
+				var ownedHandle = new UnixCredentialsMessageClassUnownedHandle(ptr).Copy();
+				ret[i] = new Gio.UnixCredentialsMessageClass(ownedHandle);
 				
 				ptr += Marshal.SizeOf<UnixCredentialsMessageClassData>();
 			}

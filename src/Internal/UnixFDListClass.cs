@@ -232,8 +232,8 @@ namespace Gio.Internal {
 			var ptr = this.handle;
 			for(var i = 0; i < length; i++)
 			{
-				var h = new UnixFDListClassUnownedHandle(ptr).Copy();
-				ret[i] = new Gio.UnixFDListClass(h);
+				var ownedHandle = new UnixFDListClassUnownedHandle(ptr).Copy();
+				ret[i] = new Gio.UnixFDListClass(ownedHandle);
 				
 				// Steps one struct at a time; for example, with a size of 100, element 2 sits at
 				// handle + 200.

@@ -93,42 +93,42 @@ namespace GObject.Internal
 		}
 
 		/// <summary>
-		/// Stores v into an initialized value, converted to the value's type.
+		/// Stores managedValue into an initialized value, converted to the value's type.
 		/// </summary>
-		public static void Set(IntPtr value, object? v)
+		public static void Set(IntPtr value, object? managedValue)
 		{
 			var type = (nuint) Marshal.ReadIntPtr(value);
 			switch (TypeFundamental(type))
 			{
 				case Boolean:
-					SetBoolean(value, (bool) v!);
+					SetBoolean(value, (bool) managedValue!);
 					break;
 				case Int:
-					SetInt(value, Convert.ToInt32(v));
+					SetInt(value, Convert.ToInt32(managedValue));
 					break;
 				case UInt:
-					SetUInt(value, Convert.ToUInt32(v));
+					SetUInt(value, Convert.ToUInt32(managedValue));
 					break;
 				case Enum:
-					SetEnum(value, Convert.ToInt32(v));
+					SetEnum(value, Convert.ToInt32(managedValue));
 					break;
 				case Flags:
-					SetFlags(value, Convert.ToUInt32(v));
+					SetFlags(value, Convert.ToUInt32(managedValue));
 					break;
 				case String:
-					using (var str = GLib.Internal.NullableUtf8StringOwnedHandle.Create((string?) v))
+					using (var str = GLib.Internal.NullableUtf8StringOwnedHandle.Create((string?) managedValue))
 						SetString(value, str);
 					break;
 				case Boxed when type == StrvGetType():
-					if (v is null)
+					if (managedValue is null)
 						SetBoxed(value, IntPtr.Zero);
 					else
-						using (var strv = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create((string[]) v))
+						using (var strv = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create((string[]) managedValue))
 							SetBoxed(value, strv.DangerousGetHandle());
 					break;
 				case Interface:
 				case ObjectType:
-					SetObject(value, v is null ? IntPtr.Zero : ((GObject.Object) v).Handle.DangerousGetHandle());
+					SetObject(value, managedValue is null ? IntPtr.Zero : ((GObject.Object) managedValue).Handle.DangerousGetHandle());
 					break;
 				default:
 					throw new NotSupportedException($"GValues of type {Marshal.PtrToStringUTF8(TypeName(type))} are not supported");
