@@ -480,22 +480,19 @@ namespace Gio.Internal
 		public static extern GLib.Internal.ListOwnedHandle GetVolumes(IntPtr drive);
 	
 		/// <summary>
-		///Check if @drive has any mountable volumes.
+		///Checks if @drive has media inserted.
 		///</summary>
 		/// <param name="drive">
 		///a #GDrive.
 		///</param>
 		/// <returns>
-		///%TRUE if the @drive contains volumes, %FALSE otherwise.
+		///%TRUE if @drive has media inserted, %FALSE otherwise.
 		///</returns>
 		[DllImport("Gio", EntryPoint = "g_drive_has_media")]
 		public static extern bool HasMedia(IntPtr drive);
 	
 		/// <summary>
 		///Check if @drive has any mountable volumes.
-		///
-		///The #GDrive:has-volumes property is deprecated and should not be used in newly-written
-		///code. Use the g_drive_get_volumes() function instead.
 		///</summary>
 		/// <param name="drive">
 		///a #GDrive.
@@ -1031,7 +1028,7 @@ namespace Gio.Internal
 
 			// The type test means a handle of another wrapper type with the same address is not
 			// equal.
-			return obj is DriveIfaceHandle h && Equals(h);
+			return obj is DriveIfaceHandle other && Equals(other);
 		}
 
 		/// <summary>

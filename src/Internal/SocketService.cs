@@ -12,8 +12,7 @@ namespace Gio.Internal {
 	/// Raw imports for GSocketService. A service pointer is also a GSocketListener, so the
 	/// SocketListener add and accept imports take it directly. To be sure nothing is accepted
 	/// before setup is complete, call Stop right after New, add sockets or ports, then call Start.
-	/// Stop can be repeated without harm, and only the first call has an effect. Start should be
-	/// called once per Stop, because each extra call can start another handler thread.
+	/// Stop can be repeated without harm, and only the first call has an effect.
 	/// </summary>
 	public class SocketService
 	{
@@ -47,20 +46,7 @@ namespace Gio.Internal {
 		/// </summary>
 		/// <remarks>
 		/// This only needs to be called after g_socket_service_stop()
-		/// has been previously called.It will by default
-		/// be called by g_socket_service_start() as well.
-		/// <para>
-		/// #GSocketService starts out as inactive.If g_socket_service_start()
-		/// is not called before adding sockets to #GSocketService it will
-		/// queue up incoming connections while inactive(as for a normal
-		/// #GSocketListener). As soon as g_socket_service_start() is
-		/// called the queued up connections will be dispatched and newly
-		/// arrived connections handled immediately, too.
-		/// </para>
-		/// <para>
-		/// Calling this function multiple times in a row will cause multiple
-		/// new threads to handle incoming connections, so it is discouraged.
-		/// </para>
+		/// has been previously called.
 		/// </remarks>
 		/// <param name="service">
 		/// a #GSocketService
