@@ -14,11 +14,11 @@ namespace Gio {
 	public class DBusServer : GObject.Object, Initable, GObject.GTypeProvider, GObject.InstanceFactory {
 		[Version("2.26")]
 		public static DBusServer NewSync(string address, DBusServerFlags flags, string guid, Gio.DBusAuthObserver observer, Gio.Cancellable cancellable) {
-			using var strongHandle2 = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (address);
-			using var strongHandle3 = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (guid);
+			using var addressHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (address);
+			using var guidHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (guid);
 			// The native strings are freed when the using scopes end, so they only need to live
 			// for the duration of this call.
-			var result = Internal.DBusServer.NewSync(strongHandle2, flags, strongHandle3, observer is null ? IntPtr.Zero :((GObject.Object) observer).Handle.DangerousGetHandle(), cancellable is null ? IntPtr.Zero :((GObject.Object) cancellable).Handle.DangerousGetHandle(), out var error);
+			var result = Internal.DBusServer.NewSync(addressHandle, flags, guidHandle, observer is null ? IntPtr.Zero :observer.Handle.DangerousGetHandle(), cancellable is null ? IntPtr.Zero :cancellable.Handle.DangerousGetHandle(), out var error);
 			// A valid error handle means the native call failed; it is turned into a GException
 			// instead of returning the result.
 			if (!(error.IsInvalid)) {
@@ -32,13 +32,13 @@ namespace Gio {
 		public DBusServer(params GObject.ConstructArgument[] constructArguments) : this(Internal.DBusServerHandle.For<DBusServer>(constructArguments))
 		{}
 		public static new GObject.Type GetGType() {
-			return (GObject.Type)Internal.DBusServer.GetGType();
+			return Internal.DBusServer.GetGType();
 		}
 		/// <summary>
 		/// Used by the binding runtime to wrap native pointers of this type, honouring whether the
 		/// caller passes ownership.
 		/// </summary>
-		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => CreateIntern(handle, ownsHandle) as object;
+		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => CreateIntern(handle, ownsHandle);
 
 		private static DBusServer CreateIntern(IntPtr handle, bool ownsHandle) {
 			return new DBusServer(new Internal.DBusServerHandle(handle, ownsHandle));
@@ -47,7 +47,7 @@ namespace Gio {
 		public bool Init(Gio.Cancellable cancellable) {
 			// Same error rule as construction: any native error becomes a GException, so a false
 			// result is only returned without an error.
-			var result = Internal.Initable.Init(Handle.DangerousGetHandle(), cancellable is null ? IntPtr.Zero :((GObject.Object) cancellable).Handle.DangerousGetHandle(), out var error);
+			var result = Internal.Initable.Init(Handle.DangerousGetHandle(), cancellable is null ? IntPtr.Zero :cancellable.Handle.DangerousGetHandle(), out var error);
 			if (!(error.IsInvalid)) {
 				throw new GLib.GException(error);
 			}
@@ -61,8 +61,7 @@ namespace Gio {
 		}
 		[Version("2.26")]
 		public DBusServerFlags GetFlags() {
-			var result = Internal.DBusServer.GetFlags(Handle.DangerousGetHandle());
-			return result;
+			return Internal.DBusServer.GetFlags(Handle.DangerousGetHandle());
 		}
 		[Version("2.26")]
 		public string GetGuid() {
@@ -71,8 +70,7 @@ namespace Gio {
 		}
 		[Version("2.26")]
 		public bool IsActive() {
-			var result = Internal.DBusServer.IsActive(Handle.DangerousGetHandle());
-			return result;
+			return Internal.DBusServer.IsActive(Handle.DangerousGetHandle());
 		}
 		[Version("2.26")]
 		public void Start() {
@@ -89,8 +87,7 @@ namespace Gio {
 		/// </summary>
 		public bool Active {
 			get {
-				var result = Internal.DBusServer.IsActive(Handle.DangerousGetHandle());
-				return result;
+				return Internal.DBusServer.IsActive(Handle.DangerousGetHandle());
 			}
 		}
 		public static readonly GObject.Property<string, Gio.DBusServer> AddressPropertyDefinition = new GObject.Property<string, Gio.DBusServer>("address", "Address");
@@ -117,8 +114,7 @@ namespace Gio {
 		public static readonly GObject.Property<DBusServerFlags, Gio.DBusServer> FlagsPropertyDefinition = new GObject.Property<DBusServerFlags, Gio.DBusServer>("flags", "Flags");
 		public DBusServerFlags Flags {
 			get {
-				var result = Internal.DBusServer.GetFlags(Handle.DangerousGetHandle());
-				return result;
+				return Internal.DBusServer.GetFlags(Handle.DangerousGetHandle());
 			}
 		}
 		public static readonly GObject.Property<string, Gio.DBusServer> GuidPropertyDefinition = new GObject.Property<string, Gio.DBusServer>("guid", "Guid");

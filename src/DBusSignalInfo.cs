@@ -23,9 +23,9 @@ namespace Gio {
 		/// Unowned pointers are passed through FromUnowned so the wrapper does not release a
 		/// reference it never held.
 		/// </summary>
-		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => new DBusSignalInfo(ownsHandle ? new Internal.DBusSignalInfoOwnedHandle (handle) : Internal.DBusSignalInfoOwnedHandle.FromUnowned (handle)) as object;
+		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => new DBusSignalInfo(ownsHandle ? new Internal.DBusSignalInfoOwnedHandle (handle) : Internal.DBusSignalInfoOwnedHandle.FromUnowned (handle));
 
-		public static GObject.Type GetGType () => (GObject.Type) Internal.DBusSignalInfo.GetGType();
+		public static GObject.Type GetGType () => Internal.DBusSignalInfo.GetGType();
 		public int RefCount { get { return Handle.GetRefCount(); } set { Handle.SetRefCount(value); } }
 		/// <summary>
 		/// The setter hands the native record a freshly converted UTF-8 pointer.

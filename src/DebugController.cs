@@ -8,7 +8,7 @@ namespace Gio {
 	/// getter and setter.
 	/// </summary>
 	public interface DebugController : GObject.NativeObject, GObject.GTypeProvider {
-		static GObject.Type GObject.GTypeProvider.GetGType () => (GObject.Type) Internal.DebugController.GetGType();
+		static GObject.Type GObject.GTypeProvider.GetGType () => Internal.DebugController.GetGType();
 		/// <summary>
 		/// Property name used by the native object system for the debug flag.
 		/// </summary>

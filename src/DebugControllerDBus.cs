@@ -8,9 +8,9 @@ namespace Gio {
 	public class DebugControllerDBus : GObject.Object, Gio.DebugController, Initable, GObject.InstanceFactory {
 		[Version("2.72")]
 		public static DebugControllerDBus New(Gio.DBusConnection connection, Gio.Cancellable cancellable) {
-			// The connection is cast and dereferenced without a null check, so it must not be
+			// The connection is dereferenced without a null check, so it must not be
 			// null; cancellable may be null.
-			var result = Internal.DebugControllerDBus.New(((GObject.Object) connection).Handle.DangerousGetHandle(), cancellable is null ? IntPtr.Zero :((GObject.Object) cancellable).Handle.DangerousGetHandle(), out var error);
+			var result = Internal.DebugControllerDBus.New(connection.Handle.DangerousGetHandle(), cancellable is null ? IntPtr.Zero :cancellable.Handle.DangerousGetHandle(), out var error);
 			// A native error is rethrown as a GException and no wrapper is created.
 			if (!(error.IsInvalid)) {
 				throw new GLib.GException(error);
@@ -23,17 +23,16 @@ namespace Gio {
 		public DebugControllerDBus(params GObject.ConstructArgument[] constructArguments) : this(Internal.DebugControllerDBusHandle.For<DebugControllerDBus>(constructArguments))
 		{}
 		public static new GObject.Type GetGType() {
-			return (GObject.Type)Internal.DebugControllerDBus.GetGType();
+			return Internal.DebugControllerDBus.GetGType();
 		}
-		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => CreateIntern(handle, ownsHandle) as object;
+		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => CreateIntern(handle, ownsHandle);
 
 		private static DebugControllerDBus CreateIntern(IntPtr handle, bool ownsHandle) {
 			return new DebugControllerDBus(new Internal.DebugControllerDBusHandle(handle, ownsHandle));
 		}
 		[Version("2.72")]
 		public bool GetDebugEnabled() {
-			var result = Internal.DebugController.GetDebugEnabled(Handle.DangerousGetHandle());
-			return result;
+			return Internal.DebugController.GetDebugEnabled(Handle.DangerousGetHandle());
 		}
 		[Version("2.72")]
 		public void SetDebugEnabled(bool debugEnabled) {
@@ -43,7 +42,7 @@ namespace Gio {
 		public bool Init(Gio.Cancellable cancellable) {
 			// Any native error becomes a GException, so callers only see false without an
 			// exception.
-			var result = Internal.Initable.Init(Handle.DangerousGetHandle(), cancellable is null ? IntPtr.Zero :((GObject.Object) cancellable).Handle.DangerousGetHandle(), out var error);
+			var result = Internal.Initable.Init(Handle.DangerousGetHandle(), cancellable is null ? IntPtr.Zero :cancellable.Handle.DangerousGetHandle(), out var error);
 			if (!(error.IsInvalid)) {
 				throw new GLib.GException(error);
 			}
@@ -55,8 +54,7 @@ namespace Gio {
 		/// </summary>
 		public bool DebugEnabled {
 			get {
-				var result = Internal.DebugController.GetDebugEnabled(Handle.DangerousGetHandle());
-				return result;
+				return Internal.DebugController.GetDebugEnabled(Handle.DangerousGetHandle());
 			}
 			set {
 				Internal.DebugController.SetDebugEnabled(Handle.DangerousGetHandle(), value);

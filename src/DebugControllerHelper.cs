@@ -12,16 +12,15 @@ namespace Gio {
 		/// <summary>
 		/// Ownership of the native reference follows the flag supplied by the runtime.
 		/// </summary>
-		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => new DebugControllerHelper(new GObject.Internal.ObjectHandle(handle, ownsHandle)) as object;
+		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => new DebugControllerHelper(new GObject.Internal.ObjectHandle(handle, ownsHandle));
 
 		public static new GObject.Type GetGType() {
 			// Reports the interface type, not the type of the concrete object behind the handle.
-			return (GObject.Type)Internal.DebugController.GetGType();
+			return Internal.DebugController.GetGType();
 		}
 		[Version("2.72")]
 		public bool GetDebugEnabled() {
-			var result = Internal.DebugController.GetDebugEnabled(Handle.DangerousGetHandle());
-			return result;
+			return Internal.DebugController.GetDebugEnabled(Handle.DangerousGetHandle());
 		}
 		[Version("2.72")]
 		public void SetDebugEnabled(bool debugEnabled) {
@@ -33,8 +32,7 @@ namespace Gio {
 		/// </summary>
 		public bool DebugEnabled {
 			get {
-				var result = Internal.DebugController.GetDebugEnabled(Handle.DangerousGetHandle());
-				return result;
+				return Internal.DebugController.GetDebugEnabled(Handle.DangerousGetHandle());
 			}
 			set {
 				Internal.DebugController.SetDebugEnabled(Handle.DangerousGetHandle(), value);

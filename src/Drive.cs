@@ -8,7 +8,7 @@ namespace Gio {
 	/// methods.
 	/// </summary>
 	public interface Drive : GObject.NativeObject, GObject.GTypeProvider {
-		static GObject.Type GObject.GTypeProvider.GetGType () => (GObject.Type) Internal.Drive.GetGType();
+		static GObject.Type GObject.GTypeProvider.GetGType () => Internal.Drive.GetGType();
 		bool CanEject();
 		bool CanPollForMedia();
 		[Version("2.22")]

@@ -9,39 +9,34 @@ namespace Gio {
 	public sealed class DriveHelper : GObject.Object, Gio.Drive, GObject.InstanceFactory {
 		public DriveHelper(GObject.Internal.ObjectHandle handle) : base (handle)
 		{}
-		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => new DriveHelper(new GObject.Internal.ObjectHandle(handle, ownsHandle)) as object;
+		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => new DriveHelper(new GObject.Internal.ObjectHandle(handle, ownsHandle));
 
 		public static new GObject.Type GetGType() {
-			return (GObject.Type)Internal.Drive.GetGType();
+			return Internal.Drive.GetGType();
 		}
 		public bool CanEject() {
-			var result = Internal.Drive.CanEject(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.CanEject(Handle.DangerousGetHandle());
 		}
 		public bool CanPollForMedia() {
-			var result = Internal.Drive.CanPollForMedia(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.CanPollForMedia(Handle.DangerousGetHandle());
 		}
 		[Version("2.22")]
 		public bool CanStart() {
-			var result = Internal.Drive.CanStart(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.CanStart(Handle.DangerousGetHandle());
 		}
 		[Version("2.22")]
 		public bool CanStartDegraded() {
-			var result = Internal.Drive.CanStartDegraded(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.CanStartDegraded(Handle.DangerousGetHandle());
 		}
 		[Version("2.22")]
 		public bool CanStop() {
-			var result = Internal.Drive.CanStop(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.CanStop(Handle.DangerousGetHandle());
 		}
 		public bool EjectFinish(Gio.AsyncResult result) {
 			// The AsyncResult is cast to GObject.Object to reach its handle, so it must be a
 			// wrapped native object and not null.
-			var source_object = ((GObject.Object) result).Handle.DangerousGetHandle();
-			var result_ = Internal.Drive.EjectFinish(Handle.DangerousGetHandle(), source_object, out var error);
+			var resultHandle = ((GObject.Object) result).Handle.DangerousGetHandle();
+			var result_ = Internal.Drive.EjectFinish(Handle.DangerousGetHandle(), resultHandle, out var error);
 			// A native error is turned into a GException, so a returned false comes without an
 			// error.
 			if (!(error.IsInvalid)) {
@@ -51,8 +46,8 @@ namespace Gio {
 		}
 		[Version("2.22")]
 		public bool EjectWithOperationFinish(Gio.AsyncResult result) {
-			var source_object = ((GObject.Object) result).Handle.DangerousGetHandle();
-			var result_ = Internal.Drive.EjectWithOperationFinish(Handle.DangerousGetHandle(), source_object, out var error);
+			var resultHandle = ((GObject.Object) result).Handle.DangerousGetHandle();
+			var result_ = Internal.Drive.EjectWithOperationFinish(Handle.DangerousGetHandle(), resultHandle, out var error);
 			if (!(error.IsInvalid)) {
 				throw new GLib.GException(error);
 			}
@@ -71,8 +66,8 @@ namespace Gio {
 		}
 		public string GetIdentifier(string kind) {
 			// The kind must be non-null; its native copy is freed after the call.
-			using var strongHandle1 = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (kind);
-			var result = Internal.Drive.GetIdentifier(Handle.DangerousGetHandle(), strongHandle1);
+			using var kindHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (kind);
+			var result = Internal.Drive.GetIdentifier(Handle.DangerousGetHandle(), kindHandle);
 			// The string is copied into a managed string; the native buffer is not released here.
 			return result.ConvertToString();
 		}
@@ -87,8 +82,7 @@ namespace Gio {
 		}
 		[Version("2.22")]
 		public Gio.DriveStartStopType GetStartStopType() {
-			var result = Internal.Drive.GetStartStopType(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.GetStartStopType(Handle.DangerousGetHandle());
 		}
 		[Version("2.34")]
 		public Gio.Icon GetSymbolicIcon() {
@@ -100,30 +94,25 @@ namespace Gio {
 			return new GLib.List(Internal.Drive.GetVolumes(Handle.DangerousGetHandle()));
 		}
 		public bool HasMedia() {
-			var result = Internal.Drive.HasMedia(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.HasMedia(Handle.DangerousGetHandle());
 		}
 		public bool HasVolumes() {
-			var result = Internal.Drive.HasVolumes(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.HasVolumes(Handle.DangerousGetHandle());
 		}
 		public bool IsMediaCheckAutomatic() {
-			var result = Internal.Drive.IsMediaCheckAutomatic(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.IsMediaCheckAutomatic(Handle.DangerousGetHandle());
 		}
 		public bool IsMediaRemovable() {
-			var result = Internal.Drive.IsMediaRemovable(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.IsMediaRemovable(Handle.DangerousGetHandle());
 		}
 		[Version("2.50")]
 		public bool IsRemovable() {
-			var result = Internal.Drive.IsRemovable(Handle.DangerousGetHandle());
-			return result;
+			return Internal.Drive.IsRemovable(Handle.DangerousGetHandle());
 		}
 		public bool PollForMediaFinish(Gio.AsyncResult result) {
 			// Same pattern as EjectFinish: the AsyncResult must be a wrapped native object.
-			var source_object = ((GObject.Object) result).Handle.DangerousGetHandle();
-			var result_ = Internal.Drive.PollForMediaFinish(Handle.DangerousGetHandle(), source_object, out var error);
+			var resultHandle = ((GObject.Object) result).Handle.DangerousGetHandle();
+			var result_ = Internal.Drive.PollForMediaFinish(Handle.DangerousGetHandle(), resultHandle, out var error);
 			if (!(error.IsInvalid)) {
 				throw new GLib.GException(error);
 			}
@@ -131,8 +120,8 @@ namespace Gio {
 		}
 		[Version("2.22")]
 		public bool StartFinish(Gio.AsyncResult result) {
-			var source_object = ((GObject.Object) result).Handle.DangerousGetHandle();
-			var result_ = Internal.Drive.StartFinish(Handle.DangerousGetHandle(), source_object, out var error);
+			var resultHandle = ((GObject.Object) result).Handle.DangerousGetHandle();
+			var result_ = Internal.Drive.StartFinish(Handle.DangerousGetHandle(), resultHandle, out var error);
 			if (!(error.IsInvalid)) {
 				throw new GLib.GException(error);
 			}
@@ -140,16 +129,15 @@ namespace Gio {
 		}
 		[Version("2.22")]
 		public bool StopFinish(Gio.AsyncResult result) {
-			var source_object = ((GObject.Object) result).Handle.DangerousGetHandle();
-			var result_ = Internal.Drive.StopFinish(Handle.DangerousGetHandle(), source_object, out var error);
+			var resultHandle = ((GObject.Object) result).Handle.DangerousGetHandle();
+			var result_ = Internal.Drive.StopFinish(Handle.DangerousGetHandle(), resultHandle, out var error);
 			if (!(error.IsInvalid)) {
 				throw new GLib.GException(error);
 			}
 			return result_;
 		}
 		/// <summary>
-		/// Each signal is connected on the interface type through a cast, so handlers receive a
-		/// Drive.
+		/// Each signal is connected on the interface type, so handlers receive a Drive.
 		/// </summary>
 		public static readonly GObject.Signal<Drive> ChangedSignal = new GObject.Signal<Drive>("changed", "OnChanged");
 		public static readonly GObject.Signal<Drive> DisconnectedSignal = new GObject.Signal<Drive>("disconnected", "OnDisconnected");
@@ -159,9 +147,9 @@ namespace Gio {
 		/// Handlers are passed with false for the last argument; removal goes through the same
 		/// signal object that added them.
 		/// </summary>
-		public event GObject.SignalHandler<Drive> OnChanged { add => ChangedSignal.Connect((Drive) this, value, false); remove => ChangedSignal.Disconnect((Drive) this, value); }
-		public event GObject.SignalHandler<Drive> OnDisconnected { add => DisconnectedSignal.Connect((Drive) this, value, false); remove => DisconnectedSignal.Disconnect((Drive) this, value); }
-		public event GObject.SignalHandler<Drive> OnEjectButton { add => EjectButtonSignal.Connect((Drive) this, value, false); remove => EjectButtonSignal.Disconnect((Drive) this, value); }
-		public event GObject.SignalHandler<Drive> OnStopButton { add => StopButtonSignal.Connect((Drive) this, value, false); remove => StopButtonSignal.Disconnect((Drive) this, value); }
+		public event GObject.SignalHandler<Drive> OnChanged { add => ChangedSignal.Connect(this, value, false); remove => ChangedSignal.Disconnect(this, value); }
+		public event GObject.SignalHandler<Drive> OnDisconnected { add => DisconnectedSignal.Connect(this, value, false); remove => DisconnectedSignal.Disconnect(this, value); }
+		public event GObject.SignalHandler<Drive> OnEjectButton { add => EjectButtonSignal.Connect(this, value, false); remove => EjectButtonSignal.Disconnect(this, value); }
+		public event GObject.SignalHandler<Drive> OnStopButton { add => StopButtonSignal.Connect(this, value, false); remove => StopButtonSignal.Disconnect(this, value); }
 	}
 }

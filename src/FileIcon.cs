@@ -10,8 +10,7 @@ namespace Gio {
 		/// reference.
 		/// </summary>
 		public static FileIcon New (Gio.File file) {
-			var __retVal = Gio.Internal.FileIcon.New(((GObject.Object) file).Handle.DangerousGetHandle ());
-			return CreateIntern (__retVal, true);
+			return CreateIntern (Gio.Internal.FileIcon.New(((GObject.Object) file).Handle.DangerousGetHandle ()), true);
 		}
 		public FileIcon (Gio.Internal.FileIconHandle handle) : base (handle)
 		{
@@ -21,7 +20,7 @@ namespace Gio {
 		{
 		}
 
-		public static new GObject.Type GetGType() => (GObject.Type) Gio.Internal.FileIcon.GetGType();
+		public static new GObject.Type GetGType() => Gio.Internal.FileIcon.GetGType();
 
 		/// <summary>
 		/// Factory hook used when a native handle must be wrapped; ownsHandle decides whether the
@@ -32,29 +31,26 @@ namespace Gio {
 
 		public bool Equal (Gio.Icon icon2) {
 			// A null icon2 is passed to native code as a zero pointer rather than dereferenced.
-			var __result = Gio.Internal.Icon.Equal(((GObject.Object) this).Handle.DangerousGetHandle(), icon2 == null ? IntPtr.Zero : ((GObject.Object) icon2).Handle.DangerousGetHandle());
-			return __result;
+			return Gio.Internal.Icon.Equal(Handle.DangerousGetHandle(), icon2 == null ? IntPtr.Zero : ((GObject.Object) icon2).Handle.DangerousGetHandle());
 		}
 		public uint Hash () {
-			var __result = Gio.Internal.Icon.Hash(((GObject.Object) this).Handle.DangerousGetHandle());
-			return __result;
+			return Gio.Internal.Icon.Hash(Handle.DangerousGetHandle());
 		}
 		[Version("2.38")]
 		public GLib.Variant Serialize () {
-			var ___retval = Gio.Internal.Icon.Serialize(((GObject.Object) this).Handle.DangerousGetHandle());
+			var ___retval = Gio.Internal.Icon.Serialize(Handle.DangerousGetHandle());
 			// An invalid handle means the native side produced nothing, so null is returned
 			// instead of an empty variant.
 			return ___retval.IsInvalid ? null : new GLib.Variant(___retval);
 		}
 		[Version("2.20")]
 		public new string ToString () {
-			var ___retval = Gio.Internal.Icon.ToString(((GObject.Object) this).Handle.DangerousGetHandle());
-			return ___retval.ConvertToString();
+			return Gio.Internal.Icon.ToString(Handle.DangerousGetHandle()).ConvertToString();
 		}
 		public Gio.InputStream Load (int size, out string type, Gio.Cancellable? cancellable) {
 			// A null cancellable is passed as a zero pointer, meaning the load cannot be
 			// cancelled.
-			var ___retval = Gio.Internal.LoadableIcon.Load(((GObject.Object) this).Handle.DangerousGetHandle(), size, out var native_type, cancellable == null ? IntPtr.Zero : ((GObject.Object) cancellable).Handle.DangerousGetHandle(), out var ___err);
+			var ___retval = Gio.Internal.LoadableIcon.Load(Handle.DangerousGetHandle(), size, out var native_type, cancellable == null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle(), out var ___err);
 			// The error is checked before the type string is read, so on failure type is never
 			// assigned.
 			if (!___err .IsInvalid )throw new GLib.GException(___err);
@@ -66,7 +62,7 @@ namespace Gio {
 		}
 		public Gio.InputStream LoadFinish (Gio.AsyncResult res, out string type) {
 			// Must be called with the result delivered to the callback of the asynchronous load.
-			var ___retval = Gio.Internal.LoadableIcon.LoadFinish(((GObject.Object) this).Handle.DangerousGetHandle(), ((GObject.Object) res).Handle.DangerousGetHandle(), out var native_type, out var error);
+			var ___retval = Gio.Internal.LoadableIcon.LoadFinish(Handle.DangerousGetHandle(), ((GObject.Object) res).Handle.DangerousGetHandle(), out var native_type, out var error);
 			if (!error .IsInvalid )throw new GLib.GException(error);
 			type = native_type.ConvertToString();
 			native_type.Dispose();
@@ -78,7 +74,7 @@ namespace Gio {
 		/// <returns>a #GFile.
 		///</returns>
 		public Gio.File GetFile () {
-			var __result = Gio.Internal.FileIcon.GetFile(((GObject.Object) this).Handle.DangerousGetHandle());
+			var __result = Gio.Internal.FileIcon.GetFile(Handle.DangerousGetHandle());
 			// The file is wrapped without ownership, since the icon keeps its own reference.
 			return GObject.Internal.InstanceWrapper.WrapHandle<Gio.FileHelper>(__result, false);
 		}

@@ -40,11 +40,10 @@ namespace Gio {
 			// The result is cast to GObject.Object to reach its handle, so an AsyncResult
 			// implemented outside that hierarchy would throw InvalidCastException here.
 			bool raw_ret = Internal.IOStream.SpliceFinish(((GObject.Object)result).Handle.DangerousGetHandle(), out error);
-			bool ret = raw_ret;
 			// A set error handle means the native call failed; the error becomes a GException and
 			// the boolean return value is dropped.
-			if (!error.IsInvalid) { GLib.GException e = new GLib.GException(error); throw e; }
-			return ret;
+			if (!error.IsInvalid) { throw new GLib.GException(error); }
+			return raw_ret;
 		}
 
 		#endregion
@@ -120,11 +119,10 @@ namespace Gio {
 			// A null cancellable is passed as a null pointer, which means the operation cannot be
 			// cancelled.
 			bool raw_ret = Internal.IOStream.Close(Handle.DangerousGetHandle(), cancellable == null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle(), out error);
-			bool ret = raw_ret;
 			// The error is checked after the call returns, so the exception is thrown only once
 			// the native close has finished.
-			if (!error.IsInvalid) { GLib.GException e = new GLib.GException(error); throw e; }
-			return ret;
+			if (!error.IsInvalid) { throw new GLib.GException(error); }
+			return raw_ret;
 		}
 
 		/// <summary><para>
@@ -136,9 +134,8 @@ namespace Gio {
 		public bool CloseFinish(Gio.AsyncResult result) {
 			GLib.Internal.ErrorOwnedHandle error;
 			bool raw_ret = Internal.IOStream.CloseFinish(Handle.DangerousGetHandle(), ((GObject.Object)result).Handle.DangerousGetHandle(), out error);
-			bool ret = raw_ret;
-			if (!error.IsInvalid) { GLib.GException e = new GLib.GException(error); throw e; }
-			return ret;
+			if (!error.IsInvalid) { throw new GLib.GException(error); }
+			return raw_ret;
 		}
 
 		/// <summary>Gets the input stream for this object. This is used
@@ -147,32 +144,26 @@ namespace Gio {
 		public Gio.InputStream GetInputStream() {
 			// Passing false means the wrapper takes no ownership, because the stream stays owned
 			// by this IOStream.
-			GObject.Object ret = GObject.Internal.InstanceWrapper.WrapHandle<Gio.InputStream>(Internal.IOStream.GetInputStream(Handle.DangerousGetHandle()), false);
-			return ((Gio.InputStream)(ret));
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gio.InputStream>(Internal.IOStream.GetInputStream(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>Gets the output stream for this object. This is used for
 		/// writing.</summary>
 		[VersionAttribute("2.22")]
 		public Gio.OutputStream GetOutputStream() {
-			GObject.Object ret = GObject.Internal.InstanceWrapper.WrapHandle<Gio.OutputStream>(Internal.IOStream.GetOutputStream(Handle.DangerousGetHandle()), false);
-			return ((Gio.OutputStream)(ret));
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gio.OutputStream>(Internal.IOStream.GetOutputStream(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>Tests if the stream has a pending action.</summary>
 		[VersionAttribute("2.22")]
 		public bool HasPending() {
-			bool raw_ret = Internal.IOStream.HasPending(Handle.DangerousGetHandle());
-			bool ret = raw_ret;
-			return ret;
+			return Internal.IOStream.HasPending(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>Checks if a stream is closed.</summary>
 		[VersionAttribute("2.22")]
 		public bool IsClosed() {
-			bool raw_ret = Internal.IOStream.IsClosed(Handle.DangerousGetHandle());
-			bool ret = raw_ret;
-			return ret;
+			return Internal.IOStream.IsClosed(Handle.DangerousGetHandle());
 		}
 
 		/// <summary><para>
@@ -187,9 +178,8 @@ namespace Gio {
 			// Throws instead of returning false when the native side reports an error, for example
 			// when an operation is already pending.
 			bool raw_ret = Internal.IOStream.SetPending(Handle.DangerousGetHandle(), out error);
-			bool ret = raw_ret;
-			if (!error.IsInvalid) { GLib.GException e = new GLib.GException(error); throw e; }
-			return ret;
+			if (!error.IsInvalid) { throw new GLib.GException(error); }
+			return raw_ret;
 		}
 		#endregion
 	}

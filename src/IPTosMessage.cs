@@ -39,8 +39,7 @@ public class IPTosMessage : SocketControlMessage,
     /// </summary>
     public static new IPTosMessage NewWithProperties(GObject.ConstructArgument[] constructArguments)
     {
-        var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
-        return CreateInstance(ptr);
+        return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
     }
     
     /// <summary>
@@ -62,8 +61,7 @@ public class IPTosMessage : SocketControlMessage,
     public static IPTosMessage New(byte dscp, Gio.EcnCodePoint ecn)
     {
         // The native call returns a new reference to a fresh object; CreateInstance balances it.
-        var retval = Gio.Internal.IPTosMessage.New(dscp, ecn);
-        return CreateInstance(retval);
+        return CreateInstance(Gio.Internal.IPTosMessage.New(dscp, ecn));
     }
     
     /// <summary>
@@ -101,7 +99,7 @@ public class IPTosMessage : SocketControlMessage,
         };
     }
     
-    public new static GObject.Type GetGType() => (GObject.Type) Gio.Internal.IPTosMessage.GetGType();
+    public new static GObject.Type GetGType() => Gio.Internal.IPTosMessage.GetGType();
     
     /// <summary>
     /// As in CreateInstance, a reference handed over with ownsHandle is dropped after the toggle reference.
@@ -127,8 +125,7 @@ public class IPTosMessage : SocketControlMessage,
     {
         // The result is passed through unchanged, so a native -1 arrives as the byte value, not as
         // a negative number.
-        var retval = Gio.Internal.IPTosMessage.GetDscp(Handle.DangerousGetHandle());
-        return retval;
+        return Gio.Internal.IPTosMessage.GetDscp(Handle.DangerousGetHandle());
     }
     
     /// <summary>
@@ -140,7 +137,6 @@ public class IPTosMessage : SocketControlMessage,
     public Gio.EcnCodePoint GetEcn()
     {
         // A -1 from native code appears as an EcnCodePoint value outside the named members.
-        var retval = Gio.Internal.IPTosMessage.GetEcn(Handle.DangerousGetHandle());
-        return retval;
+        return Gio.Internal.IPTosMessage.GetEcn(Handle.DangerousGetHandle());
     }
 }

@@ -92,25 +92,19 @@ public sealed class ItemsChangedSignalArgs : GObject.SignalArgs {
 		public nint GetItem(uint position) {
 			// Returns the raw item pointer unwrapped; GetObject is the variant that gives back a
 			// managed object.
-			nint raw_ret = Internal.ListModel.GetItem(Handle.DangerousGetHandle(), position);
-			nint ret = raw_ret;
-			return ret;
+			return Internal.ListModel.GetItem(Handle.DangerousGetHandle(), position);
 		}
 
 		// Generating for g_list_model_get_item_type
 		[VersionAttribute("2.44")]
 		public GObject.Type GetItemType() {
-			GObject.Type raw_ret = Internal.ListModel.GetItemType(Handle.DangerousGetHandle());
-			GObject.Type ret = raw_ret;
-			return ret;
+			return Internal.ListModel.GetItemType(Handle.DangerousGetHandle());
 		}
 
 		// Generating for g_list_model_get_n_items
 		[VersionAttribute("2.44")]
 		public uint GetNItems() {
-			uint raw_ret = Internal.ListModel.GetNItems(Handle.DangerousGetHandle());
-			uint ret = raw_ret;
-			return ret;
+			return Internal.ListModel.GetNItems(Handle.DangerousGetHandle());
 		}
 
 		// Generating for g_list_model_get_object
@@ -118,8 +112,7 @@ public sealed class ItemsChangedSignalArgs : GObject.SignalArgs {
 		public GObject.Object? GetObject(uint position) {
 			// Passing true means the returned object is owned by the wrapper. An out-of-range
 			// position gives null instead of throwing.
-			GObject.Object? ret = GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Internal.ListModel.GetObject(Handle.DangerousGetHandle(), position), true);
-			return ret;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Internal.ListModel.GetObject(Handle.DangerousGetHandle(), position), true);
 		}
 		/// <include file="generated.ListModel.xml" path="interface[@name='GListModel']/method[@name='items_changed']/doc/*"/>
 		[VersionAttribute("2.44")]

@@ -18,8 +18,7 @@ namespace Gio {
 			public static Gio.ListStore New(GObject.Type itemType) {
 				// The new store is owned by the wrapper; every item added later must be of
 				// itemType.
-				var result = CreateIntern(Internal.ListStore.New(itemType), true);
-				return result;
+				return CreateIntern(Internal.ListStore.New(itemType), true);
 			}
 			public ListStore(Internal.ListStoreHandle handle) : base(handle) { }
 			public ListStore(params GObject.ConstructArgument[] constructArguments) : this(Internal.ListStoreHandle.For<ListStore>(constructArguments)) { }
@@ -51,12 +50,10 @@ namespace Gio {
 
 		public event GObject.SignalHandler<ListModel, ListModel.ItemsChangedSignalArgs> OnItemsChanged {
 			add {
-				// The cast selects the ListModel overload, because the signal is declared on the
-				// interface and not on ListStore.
-				ItemsChangedSignal.Connect ((Gio.ListModel)this, value, after: false);
+				ItemsChangedSignal.Connect (this, value, after: false);
 			}
 			remove {
-				ItemsChangedSignal.Disconnect ((Gio.ListModel)this, value);
+				ItemsChangedSignal.Disconnect (this, value);
 			}
 		}
 
@@ -78,31 +75,24 @@ namespace Gio {
 		public nint GetItem(uint position) {
 			// Calls through the ListModel interface functions, because ListStore has no getters of
 			// its own.
-			nint raw_ret = Internal.ListModel.GetItem(Handle.DangerousGetHandle(), position);
-			nint ret = raw_ret;
-			return ret;
+			return Internal.ListModel.GetItem(Handle.DangerousGetHandle(), position);
 		}
 
 		[VersionAttribute("2.44")]
 		public GObject.Type GetItemType() {
-			GObject.Type raw_ret = Internal.ListModel.GetItemType(Handle.DangerousGetHandle());
-			GObject.Type ret = raw_ret;
-			return ret;
+			return Internal.ListModel.GetItemType(Handle.DangerousGetHandle());
 		}
 
 		[VersionAttribute("2.44")]
 		public uint GetNItems() {
-			uint raw_ret = Internal.ListModel.GetNItems(Handle.DangerousGetHandle());
-			uint ret = raw_ret;
-			return ret;
+			return Internal.ListModel.GetNItems(Handle.DangerousGetHandle());
 		}
 
 		[VersionAttribute("2.44")]
 		public GObject.Object? GetObject(uint position) {
 			// The caller receives its own reference, so disposing the result does not remove the
 			// item from the store.
-			GObject.Object? ret = GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Internal.ListModel.GetObject(Handle.DangerousGetHandle(), position), true);
-			return ret;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Internal.ListModel.GetObject(Handle.DangerousGetHandle(), position), true);
 		}
 
 		[VersionAttribute("2.44")]
@@ -141,9 +131,7 @@ namespace Gio {
 		[VersionAttribute("2.64")]
 		public bool Find(GObject.Object item, out uint position) {
 			// When the item is not found the return value is false and position must not be read.
-			bool raw_ret = Internal.ListStore.Find(Handle.DangerousGetHandle(), item.Handle.DangerousGetHandle(), out position);
-			bool ret = raw_ret;
-			return ret;
+			return Internal.ListStore.Find(Handle.DangerousGetHandle(), item.Handle.DangerousGetHandle(), out position);
 		}
 
 		/// <summary><para>
@@ -171,9 +159,7 @@ namespace Gio {
 			GLib.Internal.EqualFuncCallHandler equalFuncWrapper = new GLib.Internal.EqualFuncCallHandler(equalFunc);
 			// A null item becomes a null pointer, so equalFunc must be able to handle a null
 			// argument.
-			bool raw_ret = Internal.ListStore.FindWithEqualFunc(Handle.DangerousGetHandle(), item == null ? IntPtr.Zero : item.Handle.DangerousGetHandle(), equalFuncWrapper.NativeCallback, out position);
-			bool ret = raw_ret;
-			return ret;
+			return Internal.ListStore.FindWithEqualFunc(Handle.DangerousGetHandle(), item == null ? IntPtr.Zero : item.Handle.DangerousGetHandle(), equalFuncWrapper.NativeCallback, out position);
 		}
 
 		/// <summary>Like g_list_store_find_with_equal_func() but with an additional @user_data
@@ -192,9 +178,7 @@ namespace Gio {
 			GLib.Internal.EqualFuncFullCallHandler equalFuncFullWrapper = new GLib.Internal.EqualFuncFullCallHandler(equalFunc);
 			// The user-data slot is always zero; any extra data has to be captured in the
 			// delegate.
-			bool raw_ret = Internal.ListStore.FindWithEqualFuncFull(Handle.DangerousGetHandle(), item == null ? IntPtr.Zero : item.Handle.DangerousGetHandle(), equalFuncFullWrapper.NativeCallback, IntPtr.Zero, out position);
-			bool ret = raw_ret;
-			return ret;
+			return Internal.ListStore.FindWithEqualFuncFull(Handle.DangerousGetHandle(), item == null ? IntPtr.Zero : item.Handle.DangerousGetHandle(), equalFuncFullWrapper.NativeCallback, IntPtr.Zero, out position);
 		}
 
 		/// <summary><para>
@@ -237,9 +221,7 @@ namespace Gio {
 			GLib.Internal.CompareDataFuncCallHandler compareFuncWrapper = new GLib.Internal.CompareDataFuncCallHandler(compareFunc);
 			// The list must already be sorted by the same comparison or the insert position is
 			// undefined. Returns the index where the item was placed.
-			uint raw_ret = Internal.ListStore.InsertSorted(Handle.DangerousGetHandle(), item.Handle.DangerousGetHandle(), compareFuncWrapper.NativeCallback, IntPtr.Zero);
-			uint ret = raw_ret;
-			return ret;
+			return Internal.ListStore.InsertSorted(Handle.DangerousGetHandle(), item.Handle.DangerousGetHandle(), compareFuncWrapper.NativeCallback, IntPtr.Zero);
 		}
 
 		/// <summary><para>
@@ -300,7 +282,7 @@ namespace Gio {
 		public void Splice(uint position, uint nRemovals, GObject.Object[] additions, uint nAdditions) {
 			// Only the handles are passed to native code and each item gets its own native
 			// reference, so the managed array may be released afterwards.
-			IntPtr[] additions_ = additions.Select(cls => cls.Handle.DangerousGetHandle()).ToArray();
+			IntPtr[] additions_ = additions.Select(item => item.Handle.DangerousGetHandle()).ToArray();
 			// nAdditions is passed separately and is not checked against additions.Length.
 			// Example: position 2, nRemovals 1 and three items replace the element at index 2 with
 			// the three new items.

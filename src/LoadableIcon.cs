@@ -60,14 +60,13 @@ namespace Gio {
 			// size is the requested icon size; type receives the content type of the loaded data.
 			IntPtr raw_ret = Internal.LoadableIcon.Load(Handle.DangerousGetHandle(), size, out type_, cancellable == null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle(), out error);
 			// Checked before type_ is read, because on failure there is no type string to convert.
-			if (!error.IsInvalid) { GLib.GException e = new GLib.GException(error); throw e; }
+			if (!error.IsInvalid) { throw new GLib.GException(error); }
 			type = type_.ConvertToString();
 			// Frees the native string right away, once its value has been copied into a managed
 			// string.
 			type_.Dispose();
 			// The returned stream is owned by the wrapper and is released when it is disposed.
-			Gio.InputStream ret = GObject.Internal.InstanceWrapper.WrapHandle<Gio.InputStream>(raw_ret, true);
-			return ret;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gio.InputStream>(raw_ret, true);
 		}
 
 		/// <include file="generated.LoadableIcon.xml" path="interface[@name='GLoadableIcon']/method[@name='load_finish']/doc/*"/>
@@ -76,11 +75,10 @@ namespace Gio {
 			GLib.Internal.ErrorOwnedHandle error;
 			// res must derive from GObject.Object or this cast throws.
 			IntPtr raw_ret = Internal.LoadableIcon.LoadFinish(Handle.DangerousGetHandle(), ((GObject.Object)res).Handle.DangerousGetHandle(), out type_, out error);
-			if (!error.IsInvalid) { GLib.GException e = new GLib.GException(error); throw e; }
+			if (!error.IsInvalid) { throw new GLib.GException(error); }
 			type = type_.ConvertToString();
 			type_.Dispose();
-			Gio.InputStream ret = GObject.Internal.InstanceWrapper.WrapHandle<Gio.InputStream>(raw_ret, true);
-			return ret;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gio.InputStream>(raw_ret, true);
 		}
 	#endregion
 #region Virtual methods

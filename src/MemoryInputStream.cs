@@ -16,8 +16,7 @@ namespace Gio {
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/constructor[@name='new']/doc/*"/>
 			public static Gio.MemoryInputStream New() {
 				// Creates an empty stream; use AddBytes to supply the data to read.
-				var result = CreateIntern(Internal.MemoryInputStream.New(), true);
-				return result;
+				return CreateIntern(Internal.MemoryInputStream.New(), true);
 			}
 
 			// Generating 'NewFromBytes' for 'constructor'
@@ -25,8 +24,7 @@ namespace Gio {
 			[VersionAttribute("2.34")]
 			public static Gio.MemoryInputStream NewFromBytes(GLib.Bytes bytes) {
 				// The stream reads the bytes passed in; reads return data only up to their length.
-				var result = CreateIntern(Internal.MemoryInputStream.NewFromBytes(bytes.Handle), true);
-				return result;
+				return CreateIntern(Internal.MemoryInputStream.NewFromBytes(bytes.Handle), true);
 			}
 			public MemoryInputStream(Internal.MemoryInputStreamHandle handle) : base(handle) { }
 			public MemoryInputStream(params GObject.ConstructArgument[] constructArguments) : this(Internal.MemoryInputStreamHandle.For<MemoryInputStream>(constructArguments)) { }
@@ -41,24 +39,19 @@ namespace Gio {
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/method[@name='can_poll']/doc/*"/>
 			[VersionAttribute("2.28")]
 			public bool CanPoll() {
-				bool raw_ret = Internal.PollableInputStream.CanPoll(Handle.DangerousGetHandle());
-				bool ret = raw_ret;
-				return ret;
+				return Internal.PollableInputStream.CanPoll(Handle.DangerousGetHandle());
 			}
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/method[@name='create_source']/doc/*"/>
 			[VersionAttribute("2.28")]
 			public GLib.Source CreateSource(Gio.Cancellable? cancellable) {
 				IntPtr raw_ret = Internal.PollableInputStream.CreateSource(Handle.DangerousGetHandle(), cancellable == null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle());
 				// Wraps the returned native source in a managed Source.
-				GLib.Source ret = new GLib.Source(raw_ret);
-				return ret;
+				return new GLib.Source(raw_ret);
 			}
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/method[@name='is_readable']/doc/*"/>
 			[VersionAttribute("2.28")]
 			public bool IsReadable() {
-				bool raw_ret = Internal.PollableInputStream.IsReadable(Handle.DangerousGetHandle());
-				bool ret = raw_ret;
-				return ret;
+				return Internal.PollableInputStream.IsReadable(Handle.DangerousGetHandle());
 			}
 
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/method[@name='read_nonblocking']/doc/*"/>
@@ -66,49 +59,40 @@ namespace Gio {
 				// Reads into the span's memory with no copy; the length is the span's length and
 				// the result is the number of bytes read. An empty span passes a length of zero.
 				IntPtr raw_ret = Internal.PollableInputStream.ReadNonblocking(Handle.DangerousGetHandle(), ref System.Runtime.InteropServices.MemoryMarshal.GetReference(buffer), (UIntPtr) buffer.Length, cancellable == null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle(), out var error);
-				nint ret = raw_ret;
 				// The error is checked after the count is captured, so a failed read throws
 				// instead of returning the count.
-				if (!error.IsInvalid) { GLib.GException e = new GLib.GException(error); throw e; }
-				return ret;
+				if (!error.IsInvalid) { throw new GLib.GException(error); }
+				return raw_ret;
 			}
 
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/method[@name='can_seek']/doc/*"/>
 			public bool CanSeek() {
-				bool raw_ret = Internal.Seekable.CanSeek(Handle.DangerousGetHandle());
-				bool ret = raw_ret;
-				return ret;
+				return Internal.Seekable.CanSeek(Handle.DangerousGetHandle());
 			}
 
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/method[@name='can_truncate']/doc/*"/>
 			public bool CanTruncate() {
-				bool raw_ret = Internal.Seekable.CanTruncate(Handle.DangerousGetHandle());
-				bool ret = raw_ret;
-				return ret;
+				return Internal.Seekable.CanTruncate(Handle.DangerousGetHandle());
 			}
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/method[@name='seek']/doc/*"/>
 			public bool Seek(long offset, GLib.SeekType type, Gio.Cancellable? cancellable) {
 				// type says whether offset is measured from the start, the current position or the
 				// end; on failure an exception is thrown.
 				bool raw_ret = Internal.Seekable.Seek(Handle.DangerousGetHandle(), offset, type, cancellable == null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle(), out var error);
-				bool ret = raw_ret;
-				if (!error.IsInvalid) { GLib.GException e = new GLib.GException(error); throw e; }
-				return ret;
+				if (!error.IsInvalid) { throw new GLib.GException(error); }
+				return raw_ret;
 			}
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/method[@name='tell']/doc/*"/>
 			public long Tell() {
-				long raw_ret = Internal.Seekable.Tell(Handle.DangerousGetHandle());
-				long ret = raw_ret;
-				return ret;
+				return Internal.Seekable.Tell(Handle.DangerousGetHandle());
 			}
 			/// <include file="generated.MemoryInputStream.xml" path="class[@name='GMemoryInputStream']/method[@name='truncate_fn']/doc/*"/>
 			public bool Truncate(long offset, Gio.Cancellable? cancellable) {
 				// Calls through to the native truncate. CanTruncate() reports whether this stream
 				// supports it, and a native error is thrown as an exception.
 				bool raw_ret = Internal.Seekable.Truncate(Handle.DangerousGetHandle(), offset, cancellable == null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle(), out var error);
-				bool ret = raw_ret;
-				if (!error.IsInvalid) { GLib.GException e = new GLib.GException(error); throw e; }
-				return ret;
+				if (!error.IsInvalid) { throw new GLib.GException(error); }
+				return raw_ret;
 			}
 		#endregion
 

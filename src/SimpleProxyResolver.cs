@@ -35,14 +35,14 @@ namespace Gio {
 		/// </summary>
 		[GLib.Version("2.36")]
 		public static Gio.ProxyResolver New(string defaultProxy, string[] ignoreHosts) {
-			using (GLib.Internal.NullableUtf8StringOwnedHandle arg0Handle = (GLib.Internal.NullableUtf8StringOwnedHandle.Create(defaultProxy)))
+			using (GLib.Internal.NullableUtf8StringOwnedHandle defaultProxyHandle = (GLib.Internal.NullableUtf8StringOwnedHandle.Create(defaultProxy)))
 			{
 				// A null ignoreHosts becomes the shared null handle, which is never disposed; only
 				// a non-null array gets an owned copy, and that copy sits outside the using block.
-				GLib.Internal.Utf8StringArrayNullTerminatedHandle arg1Handle = ignoreHosts != null ? GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(ignoreHosts) : GLib.Internal.Utf8StringArrayNullTerminatedUnownedHandle.NullHandle;
+				GLib.Internal.Utf8StringArrayNullTerminatedHandle ignoreHostsHandle = ignoreHosts != null ? GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(ignoreHosts) : GLib.Internal.Utf8StringArrayNullTerminatedUnownedHandle.NullHandle;
 				// The true argument gives the returned wrapper ownership of the new native
 				// reference, so the caller does not add another one.
-				return GObject.Internal.InstanceWrapper.WrapHandle<Gio.ProxyResolverHelper>(Gio.Internal.SimpleProxyResolver.New(arg0Handle, arg1Handle), true);
+				return GObject.Internal.InstanceWrapper.WrapHandle<Gio.ProxyResolverHelper>(Gio.Internal.SimpleProxyResolver.New(defaultProxyHandle, ignoreHostsHandle), true);
 			}
 		}
 		/// <summary>
@@ -50,8 +50,7 @@ namespace Gio {
 		/// </summary>
 		[GLib.Version("2.26")]
 		public bool IsSupported() {
-			var result = Gio.Internal.ProxyResolver.IsSupported(this.Handle.DangerousGetHandle());
-			return result;
+			return Gio.Internal.ProxyResolver.IsSupported(this.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -60,12 +59,12 @@ namespace Gio {
 		/// </summary>
 		[GLib.Version("2.26")]
 		public string[] Lookup(string uri, Gio.Cancellable cancellable) {
-			using (GLib.Internal.NonNullableUtf8StringOwnedHandle arg0Handle = (GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(uri)))
+			using (GLib.Internal.NonNullableUtf8StringOwnedHandle uriHandle = (GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(uri)))
 			{
 				GLib.Internal.ErrorOwnedHandle error;
 				// A null cancellable is passed as IntPtr.Zero, meaning the lookup cannot be
 				// cancelled.
-				var ret = Gio.Internal.ProxyResolver.Lookup(this.Handle.DangerousGetHandle(), arg0Handle, (cancellable == null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle()), out error
+				var ret = Gio.Internal.ProxyResolver.Lookup(this.Handle.DangerousGetHandle(), uriHandle, (cancellable == null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle()), out error
 				);
 				// A valid error handle means the native call failed, so the error is raised before
 				// the result is read.
@@ -103,9 +102,9 @@ namespace Gio {
 		[GLib.Version("2.36")]
 		public void SetDefaultProxy(string defaultProxy) {
 			// The nullable handle allows a null defaultProxy to be passed on to the native setter.
-			using (GLib.Internal.NullableUtf8StringOwnedHandle arg0Handle = (GLib.Internal.NullableUtf8StringOwnedHandle.Create(defaultProxy)))
+			using (GLib.Internal.NullableUtf8StringOwnedHandle defaultProxyHandle = (GLib.Internal.NullableUtf8StringOwnedHandle.Create(defaultProxy)))
 			{
-				Gio.Internal.SimpleProxyResolver.SetDefaultProxy(this.Handle.DangerousGetHandle(), arg0Handle);
+				Gio.Internal.SimpleProxyResolver.SetDefaultProxy(this.Handle.DangerousGetHandle(), defaultProxyHandle);
 			}
 		}
 
@@ -116,8 +115,8 @@ namespace Gio {
 		public void SetIgnoreHosts(string[] ignoreHosts) {
 			// Unlike New, this builds the owned array handle without a null check, so a null
 			// ignoreHosts is not mapped to a null native array here.
-			GLib.Internal.Utf8StringArrayNullTerminatedHandle arg0Handle = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(ignoreHosts);
-			Gio.Internal.SimpleProxyResolver.SetIgnoreHosts(this.Handle.DangerousGetHandle(), arg0Handle);
+			GLib.Internal.Utf8StringArrayNullTerminatedHandle ignoreHostsHandle = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(ignoreHosts);
+			Gio.Internal.SimpleProxyResolver.SetIgnoreHosts(this.Handle.DangerousGetHandle(), ignoreHostsHandle);
 		}
 
 		/// <summary>
@@ -136,10 +135,10 @@ namespace Gio {
 		public void SetUriProxy(string uriScheme, string proxy) {
 			// Both scheme and proxy go through the non-nullable string handle, so this wrapper has
 			// no way to pass a null proxy even though the summary above describes one.
-			using (GLib.Internal.NonNullableUtf8StringOwnedHandle arg0Handle = (GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(uriScheme)))
-			using (GLib.Internal.NonNullableUtf8StringOwnedHandle arg1Handle = (GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(proxy)))
+			using (GLib.Internal.NonNullableUtf8StringOwnedHandle uriSchemeHandle = (GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(uriScheme)))
+			using (GLib.Internal.NonNullableUtf8StringOwnedHandle proxyHandle = (GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(proxy)))
 			{
-				Gio.Internal.SimpleProxyResolver.SetUriProxy(this.Handle.DangerousGetHandle(), arg0Handle, arg1Handle);
+				Gio.Internal.SimpleProxyResolver.SetUriProxy(this.Handle.DangerousGetHandle(), uriSchemeHandle, proxyHandle);
 			}
 		}
 

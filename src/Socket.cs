@@ -12,7 +12,7 @@ public class Socket : GObject.Object, Gio.DatagramBased, Gio.Initable, GObject.G
 	/// Takes over an existing native handle without adding a toggle reference. CreateInstance and
 	/// the instance factory add it right after construction.
 	/// </summary>
-	protected internal Socket(Gio.Internal.SocketHandle handle) : base((GObject.Internal.ObjectHandle) handle)
+	protected internal Socket(Gio.Internal.SocketHandle handle) : base(handle)
 	{
 	}
 	
@@ -71,10 +71,9 @@ public class Socket : GObject.Object, Gio.DatagramBased, Gio.Initable, GObject.G
 	
 	private static Gio.Socket CreateInstance (IntPtr ptr)
 	{
-		Gio.Socket result;
 		// The constructor only wraps the handle and adds no reference of its own. The toggle
 		// reference is added next.
-		result = new Gio.Socket(new Gio.Internal.SocketHandle(ptr));
+		var result = new Gio.Socket(new Gio.Internal.SocketHandle(ptr));
 		// The toggle reference ties the native object's lifetime to this managed wrapper and
 		// records the pair in the instance cache.
 		GObject.Internal.InstanceCache.AddToggleRef(result);
@@ -110,16 +109,16 @@ public class Socket : GObject.Object, Gio.DatagramBased, Gio.Initable, GObject.G
 	/// </summary>
 	public static new GObject.Type GetGType ()
 	{
-		return (GObject.Type) Gio.Internal.Socket.GetGType();
+		return Gio.Internal.Socket.GetGType();
 	}
 	
-	static object GObject.InstanceFactory.Create (IntPtr ptr, bool s)
+	static object GObject.InstanceFactory.Create (IntPtr ptr, bool ownsHandle)
 	{
 		// Wraps a pointer handed in by the instance factory and adds the toggle reference. As in
-		// CreateInstance, a reference handed over (s) is then released.
+		// CreateInstance, a reference handed over (ownsHandle) is then released.
 		var result = new Socket (new Gio.Internal.SocketHandle (ptr));
 		GObject.Internal.InstanceCache.AddToggleRef (result);
-		if (s)
+		if (ownsHandle)
 			GObject.Internal.Object.Unref (ptr);
 		return result;
 	}

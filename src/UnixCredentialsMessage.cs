@@ -21,7 +21,7 @@ namespace Gio
         {
         }
 
-        /// <summary>Creates a new instance of "UnixCredentialsMessage" using the GType "gio_unix_credentials_message_get_type".</summary>
+        /// <summary>Creates a new instance of "UnixCredentialsMessage" using the GType "g_unix_credentials_message_get_type".</summary>
         public static Gio.UnixCredentialsMessage NewWithProperties(GObject.ConstructArgument[] constructArguments)
         {
             return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
@@ -30,7 +30,7 @@ namespace Gio
         /// <summary>Wraps a native pointer into the managed counterpart.</summary>
         public static new Gio.UnixCredentialsMessage NewFromPointer(nint ptr, bool ownsHandle)
         {
-            return (Gio.UnixCredentialsMessage)GObject.Internal.InstanceWrapper.WrapHandle<Gio.UnixCredentialsMessage>(ptr, ownsHandle);
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gio.UnixCredentialsMessage>(ptr, ownsHandle);
         }
 
         /// <returns>

@@ -24,7 +24,7 @@ namespace Gio
         {
         }
 
-        /// <summary>Creates a new instance of "UnixFDList" using the GType "gio_unix_fd_list_get_type".</summary>
+        /// <summary>Creates a new instance of "UnixFDList" using the GType "g_unix_fd_list_get_type".</summary>
         public static Gio.UnixFDList NewWithProperties(GObject.ConstructArgument[] constructArguments)
         {
             return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
@@ -33,7 +33,7 @@ namespace Gio
         /// <summary>Wraps a native pointer into the managed counterpart.</summary>
         public new static Gio.UnixFDList NewFromPointer(nint ptr, bool ownsHandle)
         {
-            return (Gio.UnixFDList)GObject.Internal.InstanceWrapper.WrapHandle<Gio.UnixFDList>(ptr, ownsHandle);
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gio.UnixFDList>(ptr, ownsHandle);
         }
 
         /// <summary>

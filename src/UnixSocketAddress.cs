@@ -24,7 +24,7 @@ namespace Gio
         {
         }
 
-        /// <summary>Creates a new instance of "UnixSocketAddress" using the GType "gio_unix_socket_address_get_type".</summary>
+        /// <summary>Creates a new instance of "UnixSocketAddress" using the GType "g_unix_socket_address_get_type".</summary>
         public static Gio.UnixSocketAddress NewWithProperties(GObject.ConstructArgument[] constructArguments)
         {
             return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
@@ -33,7 +33,7 @@ namespace Gio
         /// <summary>Wraps a native pointer into the managed counterpart.</summary>
         public new static Gio.UnixSocketAddress NewFromPointer(nint ptr, bool ownsHandle)
         {
-            return (Gio.UnixSocketAddress)GObject.Internal.InstanceWrapper.WrapHandle<Gio.UnixSocketAddress>(ptr, ownsHandle);
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gio.UnixSocketAddress>(ptr, ownsHandle);
         }
 
         /// <param name="path">the socket path</param>

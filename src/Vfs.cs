@@ -23,7 +23,7 @@ namespace Gio
         {
         }
 
-        /// <summary>Creates a new instance of "Vfs" using the GType "gio_vfs_get_type".</summary>
+        /// <summary>Creates a new instance of "Vfs" using the GType "g_vfs_get_type".</summary>
         public static Gio.Vfs NewWithProperties(GObject.ConstructArgument[] constructArguments)
         {
             return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
@@ -32,7 +32,7 @@ namespace Gio
         /// <summary>Wraps a native pointer into the managed counterpart.</summary>
         public new static Gio.Vfs NewFromPointer(nint ptr, bool ownsHandle)
         {
-            return (Gio.Vfs)GObject.Internal.InstanceWrapper.WrapHandle<Gio.Vfs>(ptr, ownsHandle);
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gio.Vfs>(ptr, ownsHandle);
         }
 
         /// <summary>
